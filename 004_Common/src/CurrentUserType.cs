@@ -1,0 +1,16 @@
+namespace Common
+{
+    /// <summary>
+    /// 当前登录者的类型。(int) 作为角色号发给平台：1 家长，2 教师（FormBase.GetCurrentUserType 把 2 记作 Friend）。
+    /// </summary>
+    public enum CurrentUserType
+    {
+        Parent = 1,
+        Parents = 1,
+        Student = 1,
+        Friend = 2,
+        Teacher = 2,
+        LoginTeacherID = 3,
+        LoginPID = 4
+    }
+}
