@@ -23,7 +23,7 @@ using BriviBex.AppClassCode;
 using BriviBex.ChatUI;
 using WebServiceManage;
 
-using WebServiceManage.ServiceHelper;
+using static WebServiceManage.ServiceHelper;
 
 namespace BriviBex
 {

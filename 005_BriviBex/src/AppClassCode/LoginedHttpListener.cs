@@ -3,7 +3,7 @@ using System.IO;
 using System.Threading;
 using System.Net;
 using System.Text.RegularExpressions;
-using Common.UserLoginInfo;
+using static Common.UserLoginInfo;
 
 namespace BriviBex.AppClassCode
 {

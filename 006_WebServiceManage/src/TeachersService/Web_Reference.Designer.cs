@@ -66,4 +66,31 @@ namespace WebServiceManage.TeachersService {
         }
     }
     
+    [System.CodeDom.Compiler.GeneratedCode("System.Web.Services", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.ComponentModel.DesignerCategory("code")]
+    public class GetChatTeachersByPageCompletedEventArgs : AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal GetChatTeachersByPageCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public PagerModel Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((PagerModel)(this.results[0]));
+            }
+        }
+    }
+    
+    public delegate void GetTeachersByJZGDMCompletedEventHandler(object sender, GetTeachersByJZGDMCompletedEventArgs e);
+    
+    public delegate void GetTeacherSpouseByJZGDMCompletedEventHandler(object sender, GetTeacherSpouseByJZGDMCompletedEventArgs e);
+    
+    public delegate void GetTeacherFamilesMembersByJZGDMCompletedEventHandler(object sender, GetTeacherFamilesMembersByJZGDMCompletedEventArgs e);
+    
+    public delegate void GetChatTeachersByPageCompletedEventHandler(object sender, GetChatTeachersByPageCompletedEventArgs e);
 }
