@@ -2,7 +2,7 @@ namespace Configtion
 {
 	using System;
 	using System.Data;
-	using System.Data.OleDb;
+	using JetOleDb;
 	using System.Collections;
 	using System.Security.Cryptography;
 
@@ -141,6 +141,29 @@ namespace Configtion
 			return val;
 		}
 		#endregion
+
+		/// <summary>
+		/// 压缩数据库：把 source 连接的库紧缩到 destTemplate 中 %MDBFILE% 所指的临时文件，再复制回 file
+		/// </summary>
+		public static bool CompactAccessDB(string source, string destTemplate, string file)
+		{
+			string temp = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".mdb");
+			try
+			{
+				ExecuteNonQuery(source, "VACUUM INTO @file", new OleDbParameter("@file", temp));
+				ExecuteScalar(destTemplate.Replace("%MDBFILE%", temp), "select count(*) from sqlite_master");
+				System.IO.File.Copy(temp, file, true);
+				return true;
+			}
+			catch
+			{
+				return false;
+			}
+			finally
+			{
+				System.IO.File.Delete(temp);
+			}
+		}
 
 		#region 存储过程操作
 		public static void CacheParameters(string cacheKey, params OleDbParameter[] commandParameters)
