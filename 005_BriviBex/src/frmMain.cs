@@ -25,11 +25,9 @@ using agsXMPP.protocol.iq.roster;
 using Component;
 using agsXMPP.protocol.iq.vcard;
 using Common.Model;
-using BriviBex.AppClassCode.VideoWatch;
 using BriviBex.MainUI;
 using Configtion;
 using WebServiceManage;
-using WebServiceManage.Model;
 using Message = agsXMPP.protocol.client.Message;
 
 #endregion

@@ -3,7 +3,6 @@ using Component._ChatListBox;
 using Component.JxSkin.AlForm;
 using Configtion;
 using BriviBex.AppClassCode;
-using BriviBex.Controls;
 using BriviBex.Properties;
 using Models;
 using System;

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using BriviBex.Roster;
 using BriviBex.RosterUI;
 using System;
 using Configtion;

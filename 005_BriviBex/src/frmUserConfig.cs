@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Configtion;
-using BriviBex.AppClassCode.Util;
+using static BriviBex.AppClassCode.Util;
 using BriviBex.MainUI;
 using Component.HarListBox;
 

@@ -16,7 +16,6 @@ using agsXMPP;
 using agsXMPP.protocol.iq.disco;
 using Common;
 using Common.Model;
-using Model = Models;
 using WebServiceManage;
 using WebServiceManage.LoginService;
 using BriviBex.AppClassCode;
@@ -27,6 +26,7 @@ using System.Diagnostics;
 
 namespace BriviBex.MainUI
 {
+    using Model = Models;
     public partial class UC_Login : UserControl
     {
         #region events

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using agsXMPP.protocol.client;
 using agsXMPP.protocol.iq.roster;
 using agsXMPP.protocol.iq.last;
-using BriviBexApp.Class;
 
 namespace BriviBex.MainUI
 {

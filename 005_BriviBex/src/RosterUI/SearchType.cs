@@ -1,0 +1,11 @@
+namespace BriviBex.RosterUI
+{
+    /// <summary>
+    /// Whom UC_Find searches for.
+    /// </summary>
+    public enum SearchType
+    {
+        ForTeachers,
+        ForParents
+    }
+}
