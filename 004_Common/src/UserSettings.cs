@@ -2,7 +2,8 @@ using System;
 using System.Linq;
 using System.Collections;
 using System.Data;
-using System.Data.OleDb;
+using JetOleDb;
+using Configtion;
 
 namespace Common
 {
