@@ -30,7 +30,7 @@ namespace BriviBex
 
 
 
-        private Component.JxSkin.AlControl.AlButton.AlButton btnChangeIco;
+        private AlButton btnChangeIco;
 
         private PictureBox picMyPhoto;
 
@@ -401,7 +401,7 @@ namespace BriviBex
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(frmTeacherInfo));
-            this.btnChangeIco = new Component.JxSkin.AlControl.AlButton.AlButton();
+            this.btnChangeIco = new AlButton();
             this.picMyPhoto = new PictureBox();
             this.txtRemark = new AlTextBox();
             this.btnCancel = new AlButton();

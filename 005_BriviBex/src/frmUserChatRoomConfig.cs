@@ -155,7 +155,7 @@ namespace BriviBex
         /// </summary>
         private void InitLeftMenu()
         {
-            this.harLeftMenu.harListBoxType = HarListBoxType.Style2;
+            this.harLeftMenu.harListBoxType = Component.HarListBox.HarListBoxType.Style2;
 
             HarListBoxItem item1 = new HarListBoxItem();
             item1.Image = Resources.groupInfo;

@@ -33,8 +33,8 @@ namespace BriviBex
             this.btnDelete.BackImg = Configtion.SkinManager.CurrentSkinModel.ChildButton;
             this.btnOk.BackImg = Configtion.SkinManager.CurrentSkinModel.ChildButton;
 
-            this.chatListBoxForCatch.HarListBoxType = HarListBoxType.Other;
-            this.chatListBoxForPickUp.HarListBoxType = HarListBoxType.Other;
+            this.chatListBoxForCatch.HarListBoxType = Component.HarListBoxType.Other;
+            this.chatListBoxForPickUp.HarListBoxType = Component.HarListBoxType.Other;
 
             this.chatListItemForCatch = new ChatListItem("已选成员", true);
             chatListBoxForCatch.Items.Add(chatListItemForCatch);

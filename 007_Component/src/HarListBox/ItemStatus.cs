@@ -1,0 +1,8 @@
+namespace Component.HarListBox
+{
+    public enum ItemStatus
+    {
+        Online,
+        Offline
+    }
+}

@@ -1,0 +1,7 @@
+namespace OwnContros.Control
+{
+    // frmUserChatRoomConfig imports this namespace but uses none of its types; this marker keeps the namespace in the assembly.
+    internal static class Imported
+    {
+    }
+}

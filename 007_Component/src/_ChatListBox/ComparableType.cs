@@ -1,0 +1,7 @@
+namespace Component._ChatListBox
+{
+    public enum ComparableType
+    {
+        None
+    }
+}
