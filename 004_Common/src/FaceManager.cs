@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.IO;
 
 namespace Common
 {
@@ -84,23 +83,12 @@ namespace Common
         }
 
         /// <summary>
-        /// 16x16 托盘图标（PNG 存于 ICO 容器中）
+        /// 16x16 托盘图标
         /// </summary>
         private static Icon ToIcon(Image image)
         {
             using (Bitmap small = new Bitmap(image, 16, 16))
-            using (MemoryStream png = new MemoryStream())
-            {
-                small.Save(png, ImageFormat.Png);
-                MemoryStream ico = new MemoryStream();
-                BinaryWriter w = new BinaryWriter(ico);
-                w.Write((short)0); w.Write((short)1); w.Write((short)1);
-                w.Write((byte)16); w.Write((byte)16); w.Write((byte)0); w.Write((byte)0);
-                w.Write((short)1); w.Write((short)32); w.Write((int)png.Length); w.Write(22);
-                w.Write(png.ToArray());
-                ico.Position = 0;
-                return new Icon(ico);
-            }
+                return Icon.FromHandle(small.GetHicon());
         }
     }
 }
