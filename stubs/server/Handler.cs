@@ -69,6 +69,18 @@ namespace Platform
             }
             else if (path.IndexOf("/skin/", StringComparison.OrdinalIgnoreCase) >= 0 && file.EndsWith(".png"))
                 Skin(res, file);
+            else if (path.IndexOf("/face/", StringComparison.OrdinalIgnoreCase) >= 0 && file.EndsWith(".png"))
+            {
+                // The picture of a user who has uploaded none: a square in a colour of its face type.
+                DataRow user;
+                lock (Store.Sync)
+                    user = Store.User(Path.GetFileNameWithoutExtension(file));
+                string[] colours = { "#5b9bd5", "#ed7d31", "#a5a5a5", "#ffc000", "#4472c4", "#70ad47" };
+                if (user == null)
+                    res.StatusCode = 404;
+                else
+                    Picture(res, 40, 40, colours[(Http.Int(user["FaceType"]) ?? 0) % colours.Length]);
+            }
             else if (api >= 0)
                 OpenApi(context, path.Substring(api + "/OpenApi/".Length).Trim('/'), baseUrl);
             else
@@ -110,11 +122,16 @@ namespace Platform
                 return;
             }
             bool small = parts.Length > 1 && parts[1] == "small";
-            using (var bmp = new Bitmap(small ? 60 : 400, small ? 45 : 300))
+            Picture(res, small ? 60 : 400, small ? 45 : 300, skin["color"].ToString());
+        }
+
+        static void Picture(HttpResponse res, int width, int height, string colour)
+        {
+            using (var bmp = new Bitmap(width, height))
             using (var g = Graphics.FromImage(bmp))
             using (var ms = new MemoryStream())
             {
-                g.Clear(ColorTranslator.FromHtml(skin["color"].ToString()));
+                g.Clear(ColorTranslator.FromHtml(colour));
                 bmp.Save(ms, ImageFormat.Png);
                 res.ContentType = "image/png";
                 res.BinaryWrite(ms.ToArray());
@@ -331,7 +348,7 @@ namespace Platform
             string face = u["Face"].ToString();
             var d = new Dictionary<string, object> {
                 { "Openid", u["openid"] }, { "UserNo", Store.Code(u) }, { "Gender", u["Gender"] }, { "UserType", Http.Int(u["UserType"]) },
-                { "RealName", u["RealName"] }, { "FaceType", Http.Int(u["FaceType"]) ?? 0 }, { "Face", face.StartsWith("/") ? baseUrl + face : face },
+                { "RealName", u["RealName"] }, { "FaceType", Http.Int(u["FaceType"]) ?? 0 }, { "Face", baseUrl + (face.Length > 0 ? face : "/OpenApi/face/" + u["openid"] + ".png") },
                 { "Signature", u["Signature"] }, { "Integrl", Http.Int(u["Integrl"]) } };
             if (displayName)
                 d["DisplayName"] = u["RealName"];

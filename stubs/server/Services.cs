@@ -23,6 +23,7 @@ namespace Platform
             foreach (DataRow row in ds.Tables[0].Rows)
                 foreach (DataColumn c in ds.Tables[0].Columns)
                     row[c] = row[c].ToString().Replace("{BaseUrl}", baseUrl);
+            ds.AcceptChanges();
             return ds;
         }
     }
