@@ -87,8 +87,18 @@ namespace BriviBex.ChatUI
         /// </summary>
         public void Paste()
         {
-            if (wbEditor.Document != null)
-                wbEditor.Document.ExecCommand("Paste", false, null);
+            HtmlDocument doc = wbEditor.Document;
+            if (doc == null)
+                return;
+            try
+            {
+                doc.ExecCommand("Paste", false, null);
+            }
+            catch (NotImplementedException)
+            {
+                //Mono 的 HtmlDocument 没有 ExecCommand，命令以脚本交给浏览器引擎
+                doc.InvokeScript("execCommand", new object[] { "Paste" });
+            }
         }
 
         /// <summary>
