@@ -17,6 +17,7 @@ namespace BriviBex.Tests
     public class CommonStorageTests : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "briviBexTests" + Guid.NewGuid().ToString("N"));
+        private readonly string[] saved = { Config.ChatRecordDBFile, Config.SkinDBFile, Config.Pwd_Xml };
 
         public CommonStorageTests()
         {
@@ -29,6 +30,10 @@ namespace BriviBex.Tests
 
         public void Dispose()
         {
+            Config.ChatRecordDBFile = saved[0];
+            Config.SkinDBFile = saved[1];
+            Config.Pwd_Xml = saved[2];
+            Config.LoadSettings();
             Directory.Delete(folder, true);
         }
 
