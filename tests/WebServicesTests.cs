@@ -14,9 +14,8 @@ namespace BriviBex.Tests
     {
         static WebServicesTests()
         {
-            // The local values of tests/App.config; ServiceHelper reads them when it first builds a proxy.
-            ServerConfigModel.EipServiceUrl = "http://127.0.0.1:18080/EipWebServie";
-            ServerConfigModel.GgsRoutingServiceUrl = "http://127.0.0.1:18080/baseservice";
+            // The local addresses of tests/App.config, read before ServiceHelper builds a proxy.
+            Common.Config.LoadSettings();
         }
 
         [Fact]
