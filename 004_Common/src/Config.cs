@@ -47,7 +47,7 @@ namespace Common
         public static string FaceTempCache = Path.Combine(UserFolder, "FaceTemp");
         public static string Pwd_Xml = Path.Combine(UserFolder, "pwd.xml");
         public static string ChatExpressionPath = Path.Combine(AppFolder, "data", "Face") + Sep;
-        public static string ChatExpressionImageUrl = "file:///" + ChatExpressionPath.Replace('\\', '/');
+        public static string ChatExpressionImageUrl = FileUrl(ChatExpressionPath);
         #endregion
 
         #region 界面
@@ -59,9 +59,9 @@ namespace Common
         }
         public static string ChatHtmlDocmentText = "<html><head><meta http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\"><style>body{margin:4px;font-size:12px;word-wrap:break-word;background:url('#imgUrl#') no-repeat fixed right bottom}img{border:0}</style></head><body></body></html>";
         public static string HtmlDocmentTextForSend = "<html><head><meta http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\"></head><body><div id=\"forsend\"></div><div id=\"forrecord\"></div></body></html>";
-        public static string ChatImageLoadingImg = "file:///" + Path.Combine(AppFolder, "data", "loading26.gif").Replace('\\', '/');
-        public static string ChatImageErrorImg = "file:///" + Path.Combine(AppFolder, "data", "error.gif").Replace('\\', '/');
-        public static string ChatImageLoading2Img = "<div style=\"text-align:center\"><img src=\"file:///" + Path.Combine(AppFolder, "data", "loading.gif").Replace('\\', '/') + "\">正在加载...</div>";
+        public static string ChatImageLoadingImg = FileUrl(Path.Combine(AppFolder, "data", "loading26.gif"));
+        public static string ChatImageErrorImg = FileUrl(Path.Combine(AppFolder, "data", "error.gif"));
+        public static string ChatImageLoading2Img = "<div style=\"text-align:center\"><img src=\"" + FileUrl(Path.Combine(AppFolder, "data", "loading.gif")) + "\">正在加载...</div>";
         public static string HLinkText = "访问校园网";
         public static string WornningText = "请勿在聊天中透露密码等个人信息";
         public static string DefaultChatRoomTitle = "我的班级群";
@@ -75,6 +75,11 @@ namespace Common
         public static Size ChatRoomFormSize = new Size(680, 520);
         public static Size ChatRoomFormMinimumSize = new Size(560, 420);
         #endregion
+
+        private static string FileUrl(string path)
+        {
+            return "file:///" + path.Replace('\\', '/').TrimStart('/');
+        }
 
         /// <summary>
         /// 读入 appSettings：与 Configtion.ServerConfigModel 的公共静态字段或本类成员同名的键设其值，
