@@ -10,10 +10,18 @@ namespace Component.ComboBoxEx
     {
         public ComboBoxEx()
         {
-            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             ArrowColor = Color.FromArgb(80, 80, 80);
             BaseColor = Color.FromArgb(235, 242, 249);
             BorderColor = Color.Silver;
+        }
+
+        /// <summary>
+        /// A transparent colour gives the plain window colour: the edit part cannot be transparent.
+        /// </summary>
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set { base.BackColor = value.A < 255 ? SystemColors.Window : value; }
         }
 
         public Color ArrowColor { get; set; }
