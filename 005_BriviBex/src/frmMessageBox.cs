@@ -19,6 +19,16 @@ namespace BriviBex
             lblMessage.Text = msg;
         }
 
+        /// <summary>
+        /// The title label follows Text, which Util.ShowMessageBox sets to its title.
+        /// </summary>
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (lblTitle != null)
+                lblTitle.Text = this.Text;
+        }
+
         private void btnOk_Click(object sender, EventArgs e)
         {
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
