@@ -46,7 +46,7 @@ namespace Mono.WebKit
                 view = new TextBox { Multiline = true, ReadOnly = true, BorderStyle = BorderStyle.None, ScrollBars = ScrollBars.Vertical, BackColor = System.Drawing.Color.White, Dock = DockStyle.Fill, ContextMenu = new ContextMenu() };
                 view.TextChanged += ViewTextChanged;
                 view.KeyDown += ViewKeyDown;
-                view.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right && ContextMenuShown != null) ContextMenuShown(this, new ContextMenuEventArgs(e.X, e.Y)); };
+                view.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) ShowContextMenu(e.X, e.Y); };
                 owner.Controls.Add(view);
                 ShowDocument();
             }
@@ -102,6 +102,18 @@ namespace Mono.WebKit
         {
             if (LoadCommited != null) LoadCommited(this, new LoadCommitedEventArgs(uri));
             if (loadFinished != null) loadFinished(this, new LoadFinishedEventArgs(uri));
+        }
+
+        // As in Internet Explorer, a document's ContextMenuShowing handler decides (by its ReturnValue)
+        // whether the browser's own menu shows; without one, the browser's own menu shows.
+        void ShowContextMenu(int x, int y)
+        {
+            if (ContextMenuShown == null) return;
+            var args = new ContextMenuEventArgs(x, y);
+            Delegate[] all = ContextMenuShown.GetInvocationList();
+            bool byDocument = Array.Exists(all, d => d.Target is HtmlDocument);
+            foreach (ContextMenuEventHandler d in all)
+                if (!byDocument || d.Target is HtmlDocument) d(this, args);
         }
 
         // Runs on the control's thread after what is running now, as a browser's events come.
