@@ -10,6 +10,7 @@ using BriviBex.AppClassCode;
 using WebServiceManage.GgsRosterService;
 using WebServiceManage;
 using Models;
+using Message = agsXMPP.protocol.client.Message;
 
 namespace BriviBex.RosterUI
 {
