@@ -68,7 +68,6 @@ namespace agsXMPP
         private readonly object sendLock = new object();
         private TcpClient tcp;
         private Stream stream;
-        private StreamParser parser;
         // Each Open or Close starts a new generation; a reader of an older one raises nothing more.
         private int generation;
 
@@ -117,7 +116,7 @@ namespace agsXMPP
             {
                 generation++;
                 if (tcp == null) return;
-                Write("</stream:stream>");
+                Write("</stream:stream>", stream);
                 Drop();
             }
             Disconnected();
@@ -131,16 +130,16 @@ namespace agsXMPP
             if (p != null && p.GetAttribute("type") == null && p.To != null && !string.IsNullOrEmpty(p.To.Resource)
                 && !string.Equals(p.To.Server, Server, StringComparison.OrdinalIgnoreCase) && !p.HasTag(typeof(Muc)))
                 p.AddChild(new Muc());
-            Write(e.ToString());
+            Write(e.ToString(), stream);
         }
 
-        private void Write(string xml)
+        private void Write(string xml, Stream to)
         {
             lock (sendLock)
             {
-                if (stream == null) return;
+                if (to == null) return;
                 byte[] bytes = Encoding.UTF8.GetBytes(xml);
-                try { stream.Write(bytes, 0, bytes.Length); stream.Flush(); }
+                try { to.Write(bytes, 0, bytes.Length); to.Flush(); }
                 catch (Exception ex) { Raise(() => OnError?.Invoke(this, ex)); }
             }
         }
@@ -158,33 +157,34 @@ namespace agsXMPP
                 SetState(XmppConnectionState.Connecting);
                 var client = new TcpClient();
                 client.Connect(Server, Port);
+                Stream net = client.GetStream();
                 lock (sendLock)
                 {
                     if (gen != generation) { client.Close(); return; }
-                    tcp = client; stream = client.GetStream();
+                    tcp = client; stream = net;
                 }
-                Element features = StartStream();
+                StreamParser parser = StartStream(net);
                 if (RegisterAccount)
                 {
-                    IQ answer = Request(IqType.set, "jabber:iq:register", q => { q.AddTag("username", Username); q.AddTag("password", Password); });
-                    if (answer.Type == IqType.error) { Raise(() => OnIq?.Invoke(this, answer)); Dispatch(gen); return; }
+                    IQ answer = Request(net, parser, IqType.set, "jabber:iq:register", q => { q.AddTag("username", Username); q.AddTag("password", Password); });
+                    if (answer.Type == IqType.error) { Raise(() => OnIq?.Invoke(this, answer)); Dispatch(gen, parser); return; }
                 }
                 Write("<auth xmlns=\"urn:ietf:params:xml:ns:xmpp-sasl\" mechanism=\"PLAIN\">"
-                    + Convert.ToBase64String(Encoding.UTF8.GetBytes("\0" + Username + "\0" + Password)) + "</auth>");
+                    + Convert.ToBase64String(Encoding.UTF8.GetBytes("\0" + Username + "\0" + Password)) + "</auth>", net);
                 Element auth = parser.ReadElement();
                 if (auth == null || auth.TagName != "success")
                 {
                     Raise(() => OnAuthError?.Invoke(this, auth));
-                    Dispatch(gen);
+                    Dispatch(gen, parser);
                     return;
                 }
-                StartStream();
-                IQ bound = Request(IqType.set, null, q => { q.TagName = "bind"; q.Namespace = "urn:ietf:params:xml:ns:xmpp-bind"; q.AddTag("resource", Resource); });
+                parser = StartStream(net);
+                IQ bound = Request(net, parser, IqType.set, null, q => { q.TagName = "bind"; q.Namespace = "urn:ietf:params:xml:ns:xmpp-bind"; q.AddTag("resource", Resource); });
                 Element bind = bound.SelectSingleElement("bind");
                 MyJID = new Jid(bind != null && bind.GetTag("jid") != null ? bind.GetTag("jid") : Username + "@" + Server + "/" + Resource);
-                Request(IqType.set, null, q => { q.TagName = "session"; q.Namespace = "urn:ietf:params:xml:ns:xmpp-session"; });
+                Request(net, parser, IqType.set, null, q => { q.TagName = "session"; q.Namespace = "urn:ietf:params:xml:ns:xmpp-session"; });
                 Raise(() => OnLogin?.Invoke(this));
-                IQ roster = Request(IqType.get, "jabber:iq:roster", q => { });
+                IQ roster = Request(net, parser, IqType.get, "jabber:iq:roster", q => { });
                 Raise(() => OnRosterStart?.Invoke(this));
                 if (roster.Query != null)
                     foreach (Element item in roster.Query.ChildNodes)
@@ -192,9 +192,9 @@ namespace agsXMPP
                 Raise(() => OnRosterEnd?.Invoke(this));
                 Presence presence = new Presence();
                 presence.AddTag("priority", Priority.ToString());
-                Send(presence);
+                Write(presence.ToString(), net);
                 SetState(XmppConnectionState.SessionStarted);
-                Dispatch(gen);
+                Dispatch(gen, parser);
             }
             catch (Exception ex)
             {
@@ -205,30 +205,31 @@ namespace agsXMPP
             }
         }
 
-        /// <summary>Opens the stream and returns the server's features.</summary>
-        private Element StartStream()
+        /// <summary>Opens the stream and reads the server's features.</summary>
+        private StreamParser StartStream(Stream net)
         {
             Write("<?xml version=\"1.0\"?><stream:stream xmlns=\"jabber:client\" xmlns:stream=\"http://etherx.jabber.org/streams\" to=\""
-                + Server + "\" version=\"1.0\">");
-            parser = new StreamParser(stream);
-            return parser.ReadElement();
+                + Server + "\" version=\"1.0\">", net);
+            StreamParser parser = new StreamParser(net);
+            parser.ReadElement();
+            return parser;
         }
 
         /// <summary>Sends an iq with one query child and waits for its answer, during sign-in while nothing else arrives.</summary>
-        private IQ Request(IqType type, string ns, Action<Element> fill)
+        private IQ Request(Stream net, StreamParser parser, IqType type, string ns, Action<Element> fill)
         {
             IQ iq = new IQ(type) { Id = "login" + Environment.TickCount };
             Element query = new Element("query", null, ns);
             fill(query);
             iq.AddChild(query);
-            Send(iq);
+            Write(iq.ToString(), net);
             Element answer = parser.ReadElement();
             if (answer == null) throw new IOException("The server closed the stream.");
             return answer as IQ ?? new IQ(IqType.error);
         }
 
         /// <summary>Reads stanzas until the stream ends, raising the events and calling the grabbers.</summary>
-        private void Dispatch(int gen)
+        private void Dispatch(int gen, StreamParser parser)
         {
             Element e;
             while ((e = parser.ReadElement()) != null && gen == generation)

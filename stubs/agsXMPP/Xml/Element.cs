@@ -49,10 +49,11 @@ namespace agsXMPP.Xml.Dom
             if (e == null) AddTag(name, text); else e.Value = text;
         }
 
+        /// <summary>The text of the first child of that name ("" when it has none), or null without such a child.</summary>
         public string GetTag(string name)
         {
             Element e = SelectSingleElement(name);
-            return e == null ? null : e.Value;
+            return e == null ? null : e.Value ?? "";
         }
 
         public bool HasTag(string name) { return SelectSingleElement(name) != null; }
