@@ -1,0 +1,41 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BriviBex.MainUI;
+using Xunit;
+
+// The tests share the program's static settings (Common.Config, the databases it creates), so
+// they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BriviBex.Tests
+{
+    public class StartTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        [Fact]
+        public void MainWindowOpensOnTheSignInWithThePlatformsCities()
+        {
+            Common.Config.LoadSettings();
+            frmMain main = new frmMain();
+            try
+            {
+                main.Show();
+                Application.DoEvents();
+                UC_Login login = Field<UC_Login>(main, "uC_Login");
+                Assert.True(login.Visible);
+                ComboBox city = Field<ComboBox>(login, "ccbCity");
+                string[] names = city.Items.Cast<object>().Select(city.GetItemText).ToArray();
+                Assert.Contains("本机测试市", names);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+    }
+}
