@@ -37,7 +37,6 @@ namespace BriviBex
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "frmFace";
-            this.Load += new System.EventHandler(this.frmFace_Load);
             this.MouseEnter += new System.EventHandler(this.frmFace_MouseEnter);
             this.MouseLeave += new System.EventHandler(this.frmFace_MouseLeave);
             this.ResumeLayout(false);

@@ -26,15 +26,9 @@ namespace BriviBex
             this.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
         }
 
-        private void frmFace_Load(object sender, System.EventArgs e)
-        {
-            this.BackColor = System.Drawing.Color.Yellow;
-            // Every yellow pixel becomes see-through, so only what OnPaint draws is visible.
-            this.TransparencyKey = this.BackColor;
-        }
-
         /// <summary>
-        /// The picture is read from UserLoginInfo.CurrentFaceImage at every paint, so a changed
+        /// The whole face is painted, frame included, so no background shows where a window
+        /// system has no transparency key. The picture is read from UserLoginInfo.CurrentFaceImage at every paint, so a changed
         /// face shows after the owner's Invalidate or Refresh. Before sign-in it is null and only
         /// the frame is drawn.
         /// </summary>
@@ -47,7 +41,7 @@ namespace BriviBex
             Color backColor = Color.FromArgb(255, Color.FromArgb(246, 249, 228));
             using (Brush b = new LinearGradientBrush(all, backColor, backColor, 90f))
             {
-                g.FillRectangle(b, r);
+                g.FillRectangle(b, all);
             }
             Image face = UserLoginInfo.CurrentFaceImage;
             if (face != null)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using BriviBex.AppClassCode;
 using Common;
-using Common.Model;
 using Configtion;
 using Models;
 
@@ -65,7 +64,8 @@ namespace BriviBex
                     continue;
                 if (!string.IsNullOrEmpty(name) && (user.DisplayName ?? user.RealName ?? string.Empty).IndexOf(name) < 0)
                     continue;
-                if (user.UserType.HasValue && FormBase.GetUserType(user.UserType) == PersonelType.Teacher)
+                // Type 2 is a teacher, as UserLoginInfo.GetUserRoleName and GetUserKey read it.
+                if (user.UserType == 2)
                     teachers.Add(user);
                 else
                     parents.Add(user);

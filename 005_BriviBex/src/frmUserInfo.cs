@@ -1,6 +1,5 @@
 using System;
 using Common;
-using Common.Model;
 using Component._ChatListBox;
 using Configtion;
 using Models;
@@ -26,21 +25,19 @@ namespace BriviBex
             // The list entry is shown at once; the server's copy replaces it when it arrives.
             pnlFace.BackgroundImage = item.HeadImage;
             lblTitle.Text = string.Format("{0}的资料", item.DisplayName);
-            ShowInfo(item.DisplayName, item.UserType, item.Sex, item.PersonelCode, item.PersonalMsg);
+            ShowInfo(item.DisplayName, null, item.Sex, item.PersonelCode, item.PersonalMsg);
         }
 
-        private void ShowInfo(string name, PersonelType userType, string sex, string userNo, string signature)
+        /// <summary>
+        /// userType and sex are the platform's codes, named by UserLoginInfo (1 家长, 2 教师;
+        /// 1 男, 2 女); an unknown code shows nothing, text is shown as it is.
+        /// </summary>
+        private void ShowInfo(string name, int? userType, string sex, string userNo, string signature)
         {
             lblNameValue.Text = name;
-            string role = string.Empty;
-            if (userType == PersonelType.Teacher)
-                role = "教师";
-            else if (userType == PersonelType.Parent)
-                role = "家长";
-            else if (userType == PersonelType.Student)
-                role = "学生";
-            lblRoleValue.Text = role;
-            lblSexValue.Text = sex;
+            lblRoleValue.Text = userType.HasValue ? UserLoginInfo.GetUserRoleName(userType.Value) : string.Empty;
+            int sexCode;
+            lblSexValue.Text = int.TryParse(sex, out sexCode) ? UserLoginInfo.GetUserSexName(sexCode) : sex;
             lblUserNoValue.Text = userNo;
             lblSignatureValue.Text = signature;
         }
@@ -78,8 +75,7 @@ namespace BriviBex
             if (model != null)
             {
                 string name = string.IsNullOrEmpty(model.DisplayName) ? model.RealName : model.DisplayName;
-                PersonelType userType = model.UserType.HasValue ? AppClassCode.FormBase.GetUserType(model.UserType) : m_item.UserType;
-                ShowInfo(name, userType, model.Gender, model.UserNo, model.Signature);
+                ShowInfo(name, model.UserType, model.Gender, model.UserNo, model.Signature);
             }
         }
 
