@@ -81,6 +81,8 @@ namespace Platform
                 else
                     Picture(res, 40, 40, colours[(Http.Int(user["FaceType"]) ?? 0) % colours.Length]);
             }
+            else if (path.IndexOf("/modelImage/", StringComparison.OrdinalIgnoreCase) >= 0 && file.EndsWith(".png"))
+                Picture(res, 65, 70, "#70ad47"); // the icon of a web-app menu button
             else if (api >= 0)
                 OpenApi(context, path.Substring(api + "/OpenApi/".Length).Trim('/'), baseUrl);
             else

@@ -188,7 +188,7 @@ namespace BriviBex.MainUI
                 ApplicationLog.WriteIn("系统异常：" + ex.Message, Config.LogPath, Config.LogFileName);
                 Util.ShowMessageBox(this, Util.HarMessageBoxType.ConnectionError, "系统异常", "载入用户功能失败，请重新登录", "HS001010");
                 System.Diagnostics.Process.Start(System.Reflection.Assembly.GetExecutingAssembly().Location);
-                System.Windows.Forms.Application.Exit();
+                this.Invoke(new MethodInvoker(System.Windows.Forms.Application.Exit));
             }
 
         }
@@ -223,7 +223,7 @@ namespace BriviBex.MainUI
                 model3.modelName = "班务管理";
                 model3.modelPath = "http://203.0.113.10:8090/ggswork/show.jsp";
                 model3.modelType = 1;
-                model3.picPath = "http://resource.example/baseservice/modelImage/NewBWGL.png";
+                model3.picPath = Configtion.ServerConfigModel.GgsRoutingServiceUrl + "/modelImage/NewBWGL.png";
                 model3.role = (int)UserLoginInfo.CurrentUserType;
                 modellist.Add(model3);
 
@@ -233,7 +233,7 @@ namespace BriviBex.MainUI
                 model4.modelName = "个人空间";
                 model4.modelPath = "http://203.0.113.10:8090/PersonalSpace/login";
                 model4.modelType = 1;
-                model4.picPath = "http://resource.example/baseservice/modelImage/NewGRKJ.png";
+                model4.picPath = Configtion.ServerConfigModel.GgsRoutingServiceUrl + "/modelImage/NewGRKJ.png";
                 model4.role = (int)UserLoginInfo.CurrentUserType;
                 modellist.Add(model4);
 
@@ -243,7 +243,7 @@ namespace BriviBex.MainUI
                 model3.modelType = 9;
                 model5.modelPath = "http://203.0.113.10:8090/ggsnews/show.jsp";
                 model5.modelType = 1;
-                model5.picPath = "http://resource.example/baseservice/modelImage/NewXWGL.png";
+                model5.picPath = Configtion.ServerConfigModel.GgsRoutingServiceUrl + "/modelImage/NewXWGL.png";
                 model5.role = (int)UserLoginInfo.CurrentUserType;
                 modellist.Add(model5);
 
@@ -253,7 +253,7 @@ namespace BriviBex.MainUI
                 model6.modelName = "智能作业本";
                 model6.modelPath = "http://homework.example";
                 model6.modelType = 1;
-                model6.picPath = "http://resource.example/baseservice/modelImage/zhinengzuoye.png";
+                model6.picPath = Configtion.ServerConfigModel.GgsRoutingServiceUrl + "/modelImage/zhinengzuoye.png";
                 model6.role = (int)UserLoginInfo.CurrentUserType;
                 modellist.Add(model6);
 
@@ -267,7 +267,7 @@ namespace BriviBex.MainUI
                 model3.modelName = "班务";
                 model3.modelPath = "http://203.0.113.10:8090/ggswork/show.jsp";
                 model3.modelType = 1;
-                model3.picPath = "http://resource.example/baseservice/modelImage/NewBWGL.png";
+                model3.picPath = Configtion.ServerConfigModel.GgsRoutingServiceUrl + "/modelImage/NewBWGL.png";
                 model3.role = (int)UserLoginInfo.CurrentUserType;
                 modellist.Add(model3);
 
@@ -277,7 +277,7 @@ namespace BriviBex.MainUI
                 model4.modelName = "个人空间";
                 model4.modelPath = "http://203.0.113.10:8090/PersonalSpace/login";
                 model4.modelType = 1;
-                model4.picPath = "http://resource.example/baseservice/modelImage/NewGRKJ.png";
+                model4.picPath = Configtion.ServerConfigModel.GgsRoutingServiceUrl + "/modelImage/NewGRKJ.png";
                 model4.role = (int)UserLoginInfo.CurrentUserType;
                 modellist.Add(model4);
 
@@ -287,7 +287,7 @@ namespace BriviBex.MainUI
                 model3.modelType = 9;
                 model5.modelPath = "http://203.0.113.10:8090/ggsnews/show.jsp";
                 model5.modelType = 1;
-                model5.picPath = "http://resource.example/baseservice/modelImage/NewXWGL.png";
+                model5.picPath = Configtion.ServerConfigModel.GgsRoutingServiceUrl + "/modelImage/NewXWGL.png";
                 model5.role = (int)UserLoginInfo.CurrentUserType;
                 modellist.Add(model5);
 
@@ -297,7 +297,7 @@ namespace BriviBex.MainUI
                 model6.modelName = "智能作业本";
                 model6.modelPath = "http://homework.example";
                 model6.modelType = 1;
-                model6.picPath = "http://resource.example/baseservice/modelImage/zhinengzuoye.png";
+                model6.picPath = Configtion.ServerConfigModel.GgsRoutingServiceUrl + "/modelImage/zhinengzuoye.png";
                 model6.role = (int)UserLoginInfo.CurrentUserType;
                 modellist.Add(model6);
 
@@ -381,7 +381,7 @@ namespace BriviBex.MainUI
                 ApplicationLog.WriteIn("系统异常：" + ex.Message, Config.LogPath, Config.LogFileName);
                 Util.ShowMessageBox(this, Util.HarMessageBoxType.ConnectionError, "系统异常", "载入用户功能失败，请重新登录", "HS001010");
                 System.Diagnostics.Process.Start(System.Reflection.Assembly.GetExecutingAssembly().Location);
-                System.Windows.Forms.Application.Exit();
+                this.Invoke(new MethodInvoker(System.Windows.Forms.Application.Exit));
             }
 
         }
@@ -400,7 +400,7 @@ namespace BriviBex.MainUI
                 Product ubdd = new Product();
                 ubdd.Id = 702;
                 ubdd.ProductName = "新增应用";
-                ubdd.ImageUrl = "http://resource.example/baseservice/modelImage/NewXZYY.png";
+                ubdd.ImageUrl = Configtion.ServerConfigModel.GgsRoutingServiceUrl + "/modelImage/NewXZYY.png";
                 ubdd.ProvingURL = "";
                 ubd.Add(ubdd);
                 return ubd.ToArray();
