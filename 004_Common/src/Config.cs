@@ -68,8 +68,8 @@ namespace Common
         public static string DefaultUserChatRoomTitle = "我的群组";
         public static Size MainFormSize = new Size(280, 640);
         public static Size MainFormMinimumSize = new Size(260, 500);
-        public static Size MainLoginFormSize = new Size(280, 520);
-        public static Size MainLoginFormMinimumSize = new Size(280, 520);
+        public static Size MainLoginFormSize = new Size(383, 620);
+        public static Size MainLoginFormMinimumSize = new Size(383, 620);
         public static Size ChatFormSize = new Size(560, 500);
         public static Size ChatFormMinimumSize = new Size(440, 400);
         public static Size ChatRoomFormSize = new Size(680, 520);
