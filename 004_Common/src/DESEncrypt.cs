@@ -20,15 +20,5 @@ namespace Common
                 return Convert.ToBase64String(t.TransformFinalBlock(plain, 0, plain.Length));
             }
         }
-
-        public static string Decrypt(string text)
-        {
-            using (DESCryptoServiceProvider des = new DESCryptoServiceProvider())
-            using (ICryptoTransform t = des.CreateDecryptor(Key, Key))
-            {
-                byte[] cipher = Convert.FromBase64String(text);
-                return Encoding.UTF8.GetString(t.TransformFinalBlock(cipher, 0, cipher.Length));
-            }
-        }
     }
 }

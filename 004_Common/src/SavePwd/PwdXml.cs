@@ -6,7 +6,7 @@ namespace Common.SavePwd
 {
     /// <summary>
     /// 密码本：Config.Pwd_Xml 中 &lt;Pwds&gt;&lt;Pwd Username="..." Userpwd="..."/&gt;&lt;/Pwds&gt;，
-    /// 密码以 DESEncrypt 加密保存，最近登录的在前
+    /// 最近登录的在前
     /// </summary>
     public class PwdXml
     {
@@ -15,10 +15,7 @@ namespace Common.SavePwd
             List<PwdKey> keys = new List<PwdKey>();
             XmlDocument doc = Load();
             foreach (XmlElement e in doc.DocumentElement.ChildNodes)
-            {
-                string pwd = e.GetAttribute("Userpwd");
-                keys.Add(new PwdKey { Username = e.GetAttribute("Username"), Userpwd = pwd == "" ? "" : DESEncrypt.Decrypt(pwd) });
-            }
+                keys.Add(new PwdKey { Username = e.GetAttribute("Username"), Userpwd = e.GetAttribute("Userpwd") });
             return keys;
         }
 
@@ -33,7 +30,7 @@ namespace Common.SavePwd
                 doc.DocumentElement.RemoveChild(old);
             XmlElement e = doc.CreateElement("Pwd");
             e.SetAttribute("Username", username);
-            e.SetAttribute("Userpwd", string.IsNullOrEmpty(pwd) ? "" : DESEncrypt.Encrypt(pwd));
+            e.SetAttribute("Userpwd", pwd ?? "");
             doc.DocumentElement.PrependChild(e);
             doc.Save(Config.Pwd_Xml);
         }
