@@ -9,6 +9,8 @@ done
 if [ -n "$missing" ]; then
     echo "installing:$missing"
     apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $missing >/dev/null || exit 1
+    # a prosody that the package started as a system service would hold the stand-in's port
+    service prosody stop >/dev/null 2>&1
 fi
 export MONO_IOMAP=all MONO_BROWSER_ENGINE=webkit
 dotnet build BriviBex.sln -nologo -v q || { echo "build failed"; exit 1; }
