@@ -411,6 +411,9 @@ namespace BriviBex
 
             pnlMainContent.Location = new Point(6, 187);
             pnlMainContent.Size = new Size(274, 441);
+            // Mono moves no hidden anchored control, so the footer (shown after sign-in) is
+            // placed here, 39 px above the bottom as in the designer.
+            uC_Footer.Location = new Point(9, this.ClientSize.Height - 39);
 
             uC_LogingWait.Visible = true;
             uC_LogingWait.LoginName = loginName;
