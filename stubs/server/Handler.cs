@@ -213,7 +213,7 @@ namespace Platform
                         foreach (string classCode in me["classes"].ToString().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
                         {
                             DataRow c = Store.First("class", "code=" + Store.Q(classCode));
-                            var members = Store.T("user").Rows.Cast<DataRow>().Where(u => u != me && Store.InClass(u, classCode)).Select(u => UserJson(u, baseUrl)).ToList();
+                            var members = Store.T("user").Rows.Cast<DataRow>().Where(u => Store.InClass(u, classCode)).Select(u => UserJson(u, baseUrl)).ToList();
                             groups.Add(new Dictionary<string, object> { { "GroupKey", classCode }, { "GroupName", c == null ? classCode : c["name"].ToString() }, { "GroupMembers", members } });
                         }
                         var friends = Store.T("user").Rows.Cast<DataRow>().Where(u => Store.AreFriends(openid, u["openid"].ToString())).Select(u => UserJson(u, baseUrl)).ToList();
@@ -349,7 +349,7 @@ namespace Platform
         {
             string face = u["Face"].ToString();
             var d = new Dictionary<string, object> {
-                { "Openid", u["openid"] }, { "UserNo", Store.Code(u) }, { "Gender", u["Gender"] }, { "UserType", Http.Int(u["UserType"]) },
+                { "Openid", u["openid"] }, { "UserNo", Store.Code(u) }, { "Gender", u["Gender"].ToString() == "1" ? "男" : u["Gender"].ToString() == "2" ? "女" : u["Gender"] }, { "UserType", Http.Int(u["UserType"]) },
                 { "RealName", u["RealName"] }, { "FaceType", Http.Int(u["FaceType"]) ?? 0 }, { "Face", baseUrl + (face.Length > 0 ? face : "/OpenApi/face/" + u["openid"] + ".png") },
                 { "Signature", u["Signature"] }, { "Integrl", Http.Int(u["Integrl"]) } };
             if (displayName)

@@ -426,6 +426,8 @@ namespace BriviBex.MainUI
             ServerConfigModel.Chat_Server = rs.ChatServe;
             ServerConfigModel.Chat_SchoolGroupServer = rs.GroupChatServe;
             ServerConfigModel.ChatImageServerPath = rs.ChatIMGSserve;
+            // Addresses the local settings give (this machine's) win over the pinned route's.
+            Common.Config.LoadSettings();
             ServiceHelper.InitServices();
         }
         #endregion
