@@ -41,7 +41,7 @@ namespace BriviBex.Tests
             FormBase.MainGroupChatListBox.Items.Add(FormBase.MyUserGroupItem);
         }
 
-        private static void Become(XmppClientConnection con, string token, string code, string name)
+        internal static void Become(XmppClientConnection con, string token, string code, string name)
         {
             FormBase.MainXmppCon = con;
             UserLoginInfo.AccessToken = token;
@@ -49,7 +49,7 @@ namespace BriviBex.Tests
             UserLoginInfo.CurrentUserName = name;
         }
 
-        private static string SignIn(string login)
+        internal static string SignIn(string login)
         {
             var req = (HttpWebRequest)WebRequest.Create(Config.SsoMenuPath + "ggsClientLogin.aspx?userkey=" + Uri.EscapeDataString(DESEncrypt.Encrypt(login)) + "&secret=" + Uri.EscapeDataString(DESEncrypt.Encrypt("123456")));
             req.AllowAutoRedirect = false;
@@ -58,7 +58,7 @@ namespace BriviBex.Tests
         }
 
         /// <summary>Signs in to the chat server as MyConnectionOperater does, registering on the first time.</summary>
-        private static XmppClientConnection Connect(string user)
+        internal static XmppClientConnection Connect(string user)
         {
             var con = new XmppClientConnection { Server = "localhost", Username = user, Password = user, Resource = Config.Chat_Resource, Priority = 1, Port = Config.Chat_Prot };
             var started = new ManualResetEvent(false);
@@ -71,7 +71,7 @@ namespace BriviBex.Tests
         }
 
         /// <summary>Waits, keeping the forms alive, for the first message with that command.</summary>
-        private static Message Receive(XmppClientConnection con, string command, Action send)
+        internal static Message Receive(XmppClientConnection con, string command, Action send)
         {
             Message got = null;
             MessageHandler h = (s, m) => { if (m.GetTag("command") == command) got = m; };
