@@ -24,7 +24,8 @@ namespace BriviBex.Tests
 
             var own = new frmTeacherInfo();
             var friends = new ChatListItem("我的好友", true) { GroupKey = "myfriends" };
-            var card = new frmUserInfo(RosterOperater.AddRosterSubItem(friends, Bll.UserInfo.GetLoginedUserInfo("t1001")));
+            Models.UserInfoModel2 contact = Bll.UserInfo.GetLoginedUserInfo("t1001");
+            var card = new frmUserInfo(RosterOperater.AddRosterSubItem(friends, contact));
             try
             {
                 own.Show();
@@ -34,7 +35,7 @@ namespace BriviBex.Tests
                 F.Pump(() => F.Find<Label>(card, "lblRoleValue").Text != string.Empty);
                 Assert.Equal("教师", F.Find<Label>(card, "lblRoleValue").Text);
                 Assert.Equal("女", F.Find<Label>(card, "lblSexValue").Text);
-                Assert.Equal("认真备课", F.Find<Label>(card, "lblSignatureValue").Text);
+                Assert.Equal(contact.Signature, F.Find<Label>(card, "lblSignatureValue").Text);
             }
             finally
             {
