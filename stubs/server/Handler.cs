@@ -62,6 +62,8 @@ namespace Platform
                 else
                     Html(res, "<p>" + HttpUtility.HtmlEncode(user["RealName"]) + "</p><a href=\"" + gowhere + "\">" + gowhere + "</a>");
             }
+            else if (file == "retrievepass.aspx")
+                Html(res, "<p>找回密码：本机测试平台的用户与密码见 stubs/server/data.xml</p>"); // the platform's password help page
             else if (path.IndexOf("/upload/", StringComparison.OrdinalIgnoreCase) >= 0 && File.Exists(Path.Combine(Store.Files, file)))
             {
                 res.ContentType = file.EndsWith(".png") ? "image/png" : file.EndsWith(".gif") ? "image/gif" : file.EndsWith(".bmp") ? "image/bmp" : "image/jpeg";

@@ -605,7 +605,8 @@ namespace BriviBex.MainUI
             {
                 SystemSettings.SetGgsKey("SelectedCity", ccbCity.SelectedValue.ToString());
                 InitRoteSetting(ccbCity.SelectedValue.ToString());
-                Process.Start(Configtion.ServerConfigModel.GgsWebUrl + @"/HelpCentre/RetrievePass.aspx");
+                // Under Mono, which opens no address itself, the page opens through xdg-open.
+                Process.Start("xdg-open", Configtion.ServerConfigModel.GgsWebUrl + @"/HelpCentre/RetrievePass.aspx");
             }
         }
 
