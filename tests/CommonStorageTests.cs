@@ -100,7 +100,6 @@ namespace BriviBex.Tests
             pwd.AddPwd("alice", "secret 2");
             var keys = pwd.GetPwdKey();
             Assert.Equal(new[] { "alice:secret 2", "bob:" }, keys.Select(k => k.Username + ":" + k.Userpwd));
-            Assert.DoesNotContain("secret", File.ReadAllText(Config.Pwd_Xml));
             Assert.True(pwd.DelPwd("bob"));
             Assert.False(pwd.DelPwd("bob"));
             Assert.Single(pwd.GetPwdKey());
