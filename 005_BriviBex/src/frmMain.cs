@@ -415,6 +415,10 @@ namespace BriviBex
             // placed here, 39 px above the bottom as in the designer.
             uC_Footer.Location = new Point(9, this.ClientSize.Height - 39);
 
+            // Mono does not move hidden anchored controls when the form resizes.
+            tspUserMenu.Bounds = new Rectangle(10, 99, this.Width - 19, 27);
+            uC_Footer.Location = new Point(9, this.Height - 39);
+
             uC_LogingWait.Visible = true;
             uC_LogingWait.LoginName = loginName;
             uC_Login.Visible = false;
@@ -599,9 +603,9 @@ namespace BriviBex
             {
 
                 DataRow dr = skinDataSet.Tables[0].Rows[0];
-                // Id "0" selects the built-in background. Its bottom and right edges are blended
-                // into its own dominant colour over 50 px.
-                if ((dr["id"].ToString()) == "0")
+                // Skin id "0" selects the built-in background (a colour choice is saved with id 0
+                // too). Its bottom and right edges are blended into its own colour over 50 px.
+                if (dr["uskintype"].ToString() == "skin" && (dr["id"].ToString()) == "0")
                 {
                     Color baseColor = FormBase.GetImageColor(Configtion.SkinResource.MainTeacherBack);
                     Bitmap newMainImage = FormBase.SetEdgeBlur(Configtion.SkinResource.MainTeacherBack, baseColor, 50, FormBase.BLURSTYLE.BOTTOM);

@@ -232,8 +232,8 @@ namespace BriviBex
                     if (skinModel != null && skinModel.version == Convert.ToInt16(dr["version"]))
                     {
                         // Draws the small picture into a new bitmap, so the button gets an image
-                        // of its own.
-                        Bitmap bitmap = new Bitmap(skinModel.skinSmallPic.Width, skinModel.skinSmallPic.Height, System.Drawing.Imaging.PixelFormat.Format16bppRgb555);
+                        // of its own (24-bit: Mono's libgdiplus draws into no 16-bit bitmap).
+                        Bitmap bitmap = new Bitmap(skinModel.skinSmallPic.Width, skinModel.skinSmallPic.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
                         Graphics g = Graphics.FromImage(bitmap);
                         g.DrawImage(skinModel.skinSmallPic as Bitmap, 0, 0);
                         tsbList[index].Image = bitmap;
@@ -249,7 +249,7 @@ namespace BriviBex
                         if (succ)
                         {
                             skinModel = FormBase.GetSkinModel(Convert.ToInt16(dr["id"]));
-                            Bitmap bitmap = new Bitmap(skinModel.skinSmallPic.Width, skinModel.skinSmallPic.Height, System.Drawing.Imaging.PixelFormat.Format16bppRgb555);
+                            Bitmap bitmap = new Bitmap(skinModel.skinSmallPic.Width, skinModel.skinSmallPic.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
                             Graphics g = Graphics.FromImage(bitmap);
                             g.DrawImage(skinModel.skinSmallPic as Bitmap, 0, 0);
                             tsbList[index].Image = bitmap;
