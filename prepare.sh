@@ -1,7 +1,7 @@
 # Sourced by test.sh and start.sh: installs the Debian packages that are missing, builds the
 # solution, and starts the stand-ins of stubs/ (each folder's service.sh), stopped again on exit.
 cd "$(dirname "${BASH_SOURCE[0]}")"
-packages="mono-devel libgdiplus xvfb prosody libsqlite3-0 x11-utils xdg-utils"
+packages="mono-devel libgdiplus xvfb prosody libsqlite3-0 x11-utils xdg-utils dillo"
 missing=""
 for p in $packages; do
     dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"

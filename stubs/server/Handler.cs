@@ -60,7 +60,7 @@ namespace Platform
                 if (user == null)
                     Html(res, "<p>会话无效</p>");
                 else
-                    Html(res, "<p>" + HttpUtility.HtmlEncode(user["RealName"]) + "</p><a href=\"" + gowhere + "\">" + gowhere + "</a>");
+                    Html(res, "<p>" + HttpUtility.HtmlEncode(user["RealName"]) + "</p><p>" + gowhere + "</p>"); // the app's address, not followed
             }
             else if (file == "retrievepass.aspx")
                 Html(res, "<p>找回密码：本机测试平台的用户与密码见 stubs/server/data.xml</p>"); // the platform's password help page

@@ -436,8 +436,9 @@ namespace BriviBex.MainUI
                     // value; "a b&c" becomes "a%20b%26c". SsoMenuPath is used as the format
                     // string, so it must already end with a separator and must contain no braces.
                     string url = string.Format(Common.Config.SsoMenuPath + "ggsClientMenu.aspx?sessionid={0}&gowhere={1}", Uri.EscapeDataString(bm.result.ToString()), Uri.EscapeDataString(alButton.Tag.ToString()));
-                    // Starting a URL opens it in the default browser.
-                    System.Diagnostics.Process.Start(url);
+                    // Starting a URL opens it in the default browser (under Mono, which opens
+                    // no address itself, through xdg-open).
+                    System.Diagnostics.Process.Start("xdg-open", url);
                 }
             }
 
