@@ -414,10 +414,8 @@ namespace BriviBex
             // Mono moves no hidden anchored control, so the footer (shown after sign-in) is
             // placed here, 39 px above the bottom as in the designer.
             uC_Footer.Location = new Point(9, this.ClientSize.Height - 39);
-
-            // Mono does not move hidden anchored controls when the form resizes.
-            tspUserMenu.Bounds = new Rectangle(10, 99, this.Width - 19, 27);
-            uC_Footer.Location = new Point(9, this.Height - 39);
+            // The same for the top toolbar (更改外观), 9 px in from the right as in the designer.
+            tspUserMenu.Bounds = new Rectangle(10, 99, this.ClientSize.Width - 19, 27);
 
             uC_LogingWait.Visible = true;
             uC_LogingWait.LoginName = loginName;
