@@ -159,7 +159,21 @@ namespace Mono.WebKit
             return null;
         }
 
-        public string GetAttribute(string name) { return Attr(name) ?? ""; }
+        // A picture's fileSize is its property in Internet Explorer: the bytes of the picture, -1 when
+        // it can't be had (only local files are looked at here).
+        public string GetAttribute(string name)
+        {
+            if (tag == "img" && Attr(name) == null && name.Equals("fileSize", StringComparison.OrdinalIgnoreCase))
+                return PictureSize(Attr("src")).ToString();
+            return Attr(name) ?? "";
+        }
+
+        static long PictureSize(string src)
+        {
+            if (src == null || !src.StartsWith("file:", StringComparison.OrdinalIgnoreCase)) return -1;
+            string path = "/" + Uri.UnescapeDataString(src.Substring(5).TrimStart('/'));
+            return File.Exists(path) ? new FileInfo(path).Length : -1;
+        }
         public bool HasAttribute(string name) { return Attr(name) != null; }
 
         public void SetAttribute(string name, string value)
