@@ -1,0 +1,117 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using agsXMPP;
+using agsXMPP.protocol.client;
+using BriviBex.AppClassCode;
+using BriviBex.ChatUI;
+using Common;
+using Component;
+using Component._ChatListBox;
+using Xunit;
+using Message = agsXMPP.protocol.client.Message;
+
+namespace BriviBex.Tests
+{
+    /// <summary>
+    /// One-to-one chat and its history between two teachers of one class, over the chat server and
+    /// the platform's stand-ins (started by test.sh). The forms are the ones frmMain opens.
+    /// </summary>
+    public class ChatTests : IDisposable
+    {
+        private readonly XmppClientConnection me, peer;
+        private readonly ChatListSubItem contact;
+
+        public ChatTests()
+        {
+            Config.LoadSettings();
+            me = Connect("t1001");
+            peer = Connect("t1002");
+            // What the signed-in frmMain holds: the connection, the settings and the class list.
+            FormBase.MainXmppCon = me;
+            UserLoginInfo.CurrentUserCode = "t1001";
+            UserLoginInfo.CurrentUserName = "张老师";
+            FormBase.MainSettings = new UserSettings("t1001");
+            FormBase.MainRosterChatListBox = new ChatListBox();
+            var classItem = new ChatListItem("一年级(1)班", true) { GroupKey = "c101" };
+            FormBase.MainRosterChatListBox.Items.Add(classItem);
+            contact = new ChatListSubItem { UserKey = "t1002", DisplayName = "李老师", GroupKey = "c101", Jid = new Jid("t1002@localhost"), HeadImage = new Bitmap(4, 4) };
+            classItem.SubItems.Add(contact);
+        }
+
+        /// <summary>Signs in to the chat server as MyConnectionOperater does, registering on the first time.</summary>
+        private static XmppClientConnection Connect(string user)
+        {
+            var con = new XmppClientConnection { Server = "localhost", Username = user, Password = user, Resource = Config.Chat_Resource, Priority = 1, Port = Config.Chat_Prot };
+            var started = new ManualResetEvent(false);
+            con.OnXmppConnectionStateChanged += (s, state) => { if (state == XmppConnectionState.SessionStarted) started.Set(); };
+            con.OnAuthError += (s, e) => { con.Close(); con.RegisterAccount = true; con.Open(); };
+            con.OnIq += (s, iq) => { if (iq.Type == IqType.error && iq.Error != null && (int)iq.Error.Code == 409) { con.RegisterAccount = false; con.Open(); } };
+            con.Open();
+            Assert.True(started.WaitOne(20000), user + " signs in to the chat server");
+            return con;
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        private static void Pump(Func<bool> done)
+        {
+            for (int i = 0; i < 500 && !done(); i++) { Application.DoEvents(); Thread.Sleep(20); }
+        }
+
+        [Fact]
+        public void MessageWithAPictureReachesThePeerAndIsLoggedAndShownInTheHistory()
+        {
+            string picture = Path.Combine(Config.ChatImagePath, "chat-test.png");
+            using (var bmp = new Bitmap(8, 8)) bmp.Save(picture);
+            Message got = null;
+            peer.OnMessage += (s, m) => { if (m.Type == MessageType.chat) got = m; };
+
+            var chat = new frmChat(contact);
+            chat.Show();
+            UC_Editor send = Field<UC_Editor>(chat, "htmlSend");
+            WebBrowser forSend = Field<WebBrowser>(chat, "wbFroSend");
+            Pump(() => send.Document != null && send.Document.Body != null && forSend.Document != null && forSend.Document.GetElementById("forsend") != null);
+            send.BodyHtml = "你好<img src='file:///" + picture.TrimStart('/') + "'>";
+            Field<Button>(chat, "btnSend").PerformClick();
+            Pump(() => got != null);
+            chat.Close();
+
+            Assert.NotNull(got);
+            Assert.Contains("你好", got.Body);
+            Assert.Equal("张老师", got.Nickname.Value);
+            string big = System.Text.RegularExpressions.Regex.Match(got.Body, "src_big=\"?'?([^\"' >]+)").Groups[1].Value;
+            Assert.StartsWith(Configtion.ServerConfigModel.ChatImageServerPath, big);
+            using (var web = new WebClient())
+                Assert.Equal(File.ReadAllBytes(picture), web.DownloadData(big));
+
+            int pages = 0;
+            DataTable logs = ChatLogsHelper.GetChatLogsByPage("t1001", "t1002", 0, true, ref pages).Tables[0];
+            Assert.Contains(logs.Rows.Cast<DataRow>(), r => r["msgId"].ToString() == got.Id && r["msgBody"].ToString().Contains("你好"));
+
+            // 消息记录 shows what was sent, from the same log.
+            var history = new frmChatLogs(contact, RecordType.Chat);
+            history.Show();
+            WebBrowser shown = Field<WebBrowser>(history, "htmlChatLogs");
+            Pump(() => shown.Document != null && shown.Document.Body != null && (shown.Document.Body.InnerHtml ?? "").Contains("你好"));
+            Assert.Contains("你好", shown.Document.Body.InnerHtml);
+            history.Close();
+        }
+
+        public void Dispose()
+        {
+            me.Close();
+            peer.Close();
+            Util.ChatForms.Clear();
+        }
+    }
+}
