@@ -36,6 +36,8 @@ namespace BriviBex.Tests
             FormBase.MainGroupChatListBox = new ChatListBox();
 
             var login = new UC_Login(null);
+            // The program makes one sign-in control a run: the city it pins is handed back for the next.
+            UserLoginInfo.UserRoutList.Remove("420500");
             typeof(UC_Login).GetMethod("LoadRosterItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(login, null);
 
             ChatListItem cls = FormBase.MainRosterChatListBox.Items.Cast<ChatListItem>().Single(i => i.GroupKey == "c101");
