@@ -22,7 +22,6 @@ HANDLE SetActiveWindow(HANDLE hwnd) { return hwnd; }
 BOOL RegisterHotKey(HANDLE hwnd, int id, unsigned mods, unsigned key) { (void)hwnd; (void)id; (void)mods; (void)key; return 1; }
 BOOL UnregisterHotKey(HANDLE hwnd, int id) { (void)hwnd; (void)id; return 1; }
 HANDLE GetDesktopWindow(void) { return 0; }
-HANDLE WindowFromPoint(int64_t point) { (void)point; return 0; }
 HANDLE GetDC(HANDLE hwnd) { (void)hwnd; return (HANDLE)1; }
 int ReleaseDC(HANDLE hwnd, HANDLE hdc) { (void)hwnd; (void)hdc; return 1; }
 BOOL UpdateLayeredWindow(HANDLE hwnd, HANDLE dst, void *pdst, void *size, HANDLE src, void *psrc, int key, void *blend, int flags)

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
 
 namespace Common
 {
@@ -22,7 +23,16 @@ namespace Common
         [DllImport("user32.dll")]
         public static extern IntPtr GetParent(IntPtr hWnd);
 
-        [DllImport("user32.dll")]
-        public static extern IntPtr WindowFromPoint(Point point);
+        /// <summary>
+        /// The window under a screen point: the first shown form that holds it (Mono's forms are
+        /// no windows the Windows API knows).
+        /// </summary>
+        public static IntPtr WindowFromPoint(Point point)
+        {
+            foreach (Form form in Application.OpenForms)
+                if (form.Visible && form.Bounds.Contains(point))
+                    return form.Handle;
+            return IntPtr.Zero;
+        }
     }
 }
