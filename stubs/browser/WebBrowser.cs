@@ -198,7 +198,10 @@ namespace Mono.WebKit
         public void Go(int index) { Go(index, false); }
         public void Go(int index, bool relative) { int i = relative ? historyIndex + index : index; if (i >= 0 && i < history.Count) { historyIndex = i; Start(history[i]); } }
         public void Home() { Go("about:blank"); }
-        public void Reload() { if (historyIndex >= 0) Start(history[historyIndex]); }
+        // A document given as text has no address to fetch again: it is reloaded as it stands, at once.
+        // Mono's WebBrowser reloads at each change of Enabled (a modal dialog opening or closing over its
+        // form) and has its Document again only when the load finishes.
+        public void Reload() { if (historyIndex >= 0) Start(history[historyIndex]); else Finish(document.url); }
         public void Reload(ReloadOption option) { Reload(); }
         public void Stop() { loadId++; }
 
