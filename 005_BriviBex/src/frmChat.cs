@@ -788,10 +788,10 @@ namespace BriviBex
                     Directory.CreateDirectory(Common.Config.ChatImagePath + Common.UserLoginInfo.CurrentUserCode + "\\image\\");
                 }
 
-                string pathName = Common.Config.ChatImagePath + Common.UserLoginInfo.CurrentUserCode + "\\image\\" + iguid + ".jpg";
+                string pathName = Path.Combine(Common.Config.ChatImagePath, Common.UserLoginInfo.CurrentUserCode, "image", iguid + ".jpg");
                 img.Save(pathName, ImageFormat.Jpeg);
 
-                string faceUrl = "file:///" + Common.Config.ChatImagePath.Replace('\\', '/') + "//" + Common.UserLoginInfo.CurrentUserCode + "/image/" + iguid + ".jpg";
+                string faceUrl = "file:///" + Common.Config.ChatImagePath.Replace('\\', '/').TrimStart('/') + "//" + Common.UserLoginInfo.CurrentUserCode + "/image/" + iguid + ".jpg";
                 Clipboard.SetText("<img src='" + faceUrl + "'>", TextDataFormat.Html);
 
                 DataFormats.Format mformat = DataFormats.GetFormat(DataFormats.Html);
