@@ -68,11 +68,24 @@ namespace BriviBex.Tests
             for (int i = 0; i < 500 && !done(); i++) { Application.DoEvents(); Thread.Sleep(20); }
         }
 
-        [Fact]
-        public void MessageWithAPictureReachesThePeerAndIsLoggedAndShownInTheHistory()
+        /// <summary>Drags a region on the screenshot dialog once it is open, as a person would.</summary>
+        private static void DragOnTheCaptureDialogWhenItOpens()
         {
-            string picture = Path.Combine(Config.ChatImagePath, "chat-test.png");
-            using (var bmp = new Bitmap(8, 8)) bmp.Save(picture);
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form capture = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is CaptureImage.CaptureImageTool);
+                if (capture == null) return;
+                timer.Stop();
+                foreach (var step in new[] { Tuple.Create("OnMouseDown", 10), Tuple.Create("OnMouseMove", 30), Tuple.Create("OnMouseUp", 30) })
+                    typeof(Control).GetMethod(step.Item1, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(capture, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step.Item2, step.Item2, 0) });
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void ScreenshotAndTextReachThePeerAndAreLoggedAndShownInTheHistory()
+        {
             Message got = null;
             peer.OnMessage += (s, m) => { if (m.Type == MessageType.chat) got = m; };
 
@@ -81,7 +94,11 @@ namespace BriviBex.Tests
             UC_Editor send = Field<UC_Editor>(chat, "htmlSend");
             WebBrowser forSend = Field<WebBrowser>(chat, "wbFroSend");
             Pump(() => send.Document != null && send.Document.Body != null && forSend.Document != null && forSend.Document.GetElementById("forsend") != null);
-            send.BodyHtml = "你好<img src='file:///" + picture.TrimStart('/') + "'>";
+            // 屏幕截图: the picture is saved under the user's chat pictures and pasted into the send box.
+            DragOnTheCaptureDialogWhenItOpens();
+            Field<ToolStripButton>(chat, "btnImg").PerformClick();
+            Assert.Contains("<img", send.BodyHtml);
+            send.BodyHtml = "你好" + send.BodyHtml;
             Field<Button>(chat, "btnSend").PerformClick();
             Pump(() => got != null);
             chat.Close();
@@ -89,6 +106,7 @@ namespace BriviBex.Tests
             Assert.NotNull(got);
             Assert.Contains("你好", got.Body);
             Assert.Equal("张老师", got.Nickname.Value);
+            string picture = Directory.GetFiles(Path.Combine(Config.ChatImagePath, "t1001", "image")).OrderBy(File.GetLastWriteTime).Last();
             string big = System.Text.RegularExpressions.Regex.Match(got.Body, "src_big=\"?'?([^\"' >]+)").Groups[1].Value;
             Assert.StartsWith(Configtion.ServerConfigModel.ChatImageServerPath, big);
             using (var web = new WebClient())
