@@ -21,6 +21,8 @@ namespace BriviBex.Tests
         public void MainWindowOpensOnTheSignInWithThePlatformsCities()
         {
             Common.Config.LoadSettings();
+            // A run of the program makes one sign-in control; those of earlier tests pinned the city already.
+            Common.UserLoginInfo.UserRoutList.Remove("420500");
             frmMain main = new frmMain();
             try
             {
