@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -199,10 +200,17 @@ namespace Mono.WebKit
         public void Go(int index, bool relative) { int i = relative ? historyIndex + index : index; if (i >= 0 && i < history.Count) { historyIndex = i; Start(history[i]); } }
         public void Home() { Go("about:blank"); }
         // A document given as text has no address to fetch again: it is reloaded as it stands, at once.
-        // Mono's WebBrowser reloads at each change of Enabled (a modal dialog opening or closing over its
-        // form) and has its Document again only when the load finishes.
         public void Reload() { if (historyIndex >= 0) Start(history[historyIndex]); else Finish(document.url); }
-        public void Reload(ReloadOption option) { Reload(); }
+        // Mono's Control.OnEnabledChanged (a modal dialog opening or closing over the form) calls Refresh,
+        // which WebBrowser overrides as Reload(ReloadOption.None); Windows only repaints there, and the
+        // program reloads no page itself. So None keeps the page with no load events (a sign-in result
+        // page would sign in again), the document marked ready again.
+        public void Reload(ReloadOption option)
+        {
+            if (option != ReloadOption.None) { Reload(); return; }
+            FieldInfo ready = typeof(WebBrowserBase).GetField("documentReady", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (owner != null && ready != null) ready.SetValue(owner, true);
+        }
         public void Stop() { loadId++; }
 
         #endregion

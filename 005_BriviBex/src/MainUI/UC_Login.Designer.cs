@@ -85,6 +85,7 @@ namespace BriviBex.MainUI
             this.txtPassWord.Size = new System.Drawing.Size(199, 19);
             this.txtPassWord.TabIndex = 43;
             this.txtPassWord.Text = "1111";
+            this.txtPassWord.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtPassWord_KeyDown);
             // 
             // wbLogin
             // 

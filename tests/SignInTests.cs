@@ -1,0 +1,103 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using agsXMPP;
+using BriviBex.AppClassCode;
+using BriviBex.MainUI;
+using Common;
+using Xunit;
+
+namespace BriviBex.Tests
+{
+    /// <summary>
+    /// The sign-in typed into UC_Login as frmMain holds it, against the platform and chat server
+    /// stand-ins that test.sh starts.
+    /// </summary>
+    public class SignInTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>Types the user and password and clicks the sign-in button, as a user would.</summary>
+        private static UC_Login Type(frmMain main, string user, string password)
+        {
+            main.Show();
+            Application.DoEvents();
+            UC_Login login = Field<UC_Login>(main, "uC_Login");
+            Field<Control>(login, "ccb_UserName").Text = user;
+            Field<TextBox>(login, "txtPassWord").Text = password;
+            Field<Button>(login, "btnMainLogin").PerformClick();
+            return login;
+        }
+
+        private static void Pump(Func<bool> until, int ms)
+        {
+            for (int i = 0; i < ms / 20 && !until(); i++) { Application.DoEvents(); Thread.Sleep(20); }
+        }
+
+        [Fact]
+        public void SignInReachesTheLoggedInViewWithAChatSession()
+        {
+            Config.LoadSettings();
+            frmMain main = new frmMain();
+            MyConnectionOperater con = Field<MyConnectionOperater>(main, "myConnectionOperater");
+            try
+            {
+                UC_Login login = Type(main, "teacher3", "123456");
+                Pump(() => con.IsLogin, 30000);
+
+                Assert.True(con.IsLogin);
+                Assert.Equal(XmppConnectionState.SessionStarted, FormBase.MainXmppCon.XmppConnectionState);
+                Assert.Equal("t1003", FormBase.MainXmppCon.MyJID.User);
+                Assert.Equal("t1003", UserLoginInfo.CurrentUserCode);
+                Assert.False(login.Visible);
+                Assert.Contains(new Common.SavePwd.PwdXml().GetPwdKey(), k => k.Username == "teacher3");
+            }
+            finally
+            {
+                // A close after sign-in starts the 10 s reconnect; this test's form is gone by then.
+                FormBase.MainXmppCon.Close();
+                Field<System.Timers.Timer>(con, "timerReConnect").Stop();
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void WrongPasswordShowsTheLoginErrorOnceAndReturnsToTheSignIn()
+        {
+            Config.LoadSettings();
+            frmMain main = new frmMain();
+            int errors = 0;
+            // The error box is modal: answer it as a user would, from inside its own loop.
+            var answer = new System.Windows.Forms.Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (frmMessageBox box in Application.OpenForms.OfType<frmMessageBox>().ToArray())
+                {
+                    errors++;
+                    Field<Button>(box, "btnOk").PerformClick();
+                }
+            };
+            answer.Start();
+            try
+            {
+                UC_Login login = Type(main, "teacher3", "654321");
+                Pump(() => errors > 0 && login.Visible, 10000);
+                Pump(() => false, 1500);
+
+                Assert.Equal(1, errors);
+                Assert.True(login.Visible);
+                Assert.Equal("", Field<TextBox>(login, "txtPassWord").Text);
+            }
+            finally
+            {
+                answer.Dispose();
+                main.Dispose();
+            }
+        }
+    }
+}
