@@ -137,7 +137,7 @@ namespace BriviBex
             // 
             // notifyIcon
             // 
-            this.notifyIcon.ContextMenuStrip = this.cmsRoster;
+            this.notifyIcon.ContextMenuStrip = this.cmsMain;
             this.notifyIcon.Icon = ((System.Drawing.Icon)(resources.GetObject("notifyIcon.Icon")));
             this.notifyIcon.Visible = true;
             this.notifyIcon.MouseClick += new System.Windows.Forms.MouseEventHandler(this.notifyIcon_MouseClick);

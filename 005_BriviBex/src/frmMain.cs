@@ -1526,6 +1526,8 @@ namespace BriviBex
         {
             //快捷键
             Win32API.UnregisterHotKey(this.Handle, 888);
+            // The tray icon goes with the window; under Mono one left to the finalizer hangs the exit.
+            notifyIcon.Dispose();
         }
 
         private void tsbSpace_Click(object sender, EventArgs e)

@@ -29,7 +29,20 @@ namespace Component._ChatListBox
 
         private ArrayList messageCache = new ArrayList();
 
-        public UserStatus Status { get; set; } = UserStatus.OffLine;
+        private UserStatus status = UserStatus.OffLine;
+        /// <summary>
+        /// 在线状态；改变时所在的列表重画（下线时的处理不另刷新列表）
+        /// </summary>
+        public UserStatus Status
+        {
+            get { return status; }
+            set
+            {
+                status = value;
+                if (OwnerListItem != null)
+                    OwnerListItem.Changed();
+            }
+        }
         public string UserKey { get; set; }
         public string DisplayName { get; set; }
         public string GroupKey { get; set; }
