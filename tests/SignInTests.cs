@@ -17,13 +17,13 @@ namespace BriviBex.Tests
     /// </summary>
     public class SignInTests
     {
-        private static T Field<T>(object owner, string name)
+        internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
         /// <summary>Types the user and password and clicks the sign-in button, as a user would.</summary>
-        private static UC_Login Type(frmMain main, string user, string password)
+        internal static UC_Login Type(frmMain main, string user, string password)
         {
             main.Show();
             Application.DoEvents();
@@ -34,7 +34,7 @@ namespace BriviBex.Tests
             return login;
         }
 
-        private static void Pump(Func<bool> until, int ms)
+        internal static void Pump(Func<bool> until, int ms)
         {
             for (int i = 0; i < ms / 20 && !until(); i++) { Application.DoEvents(); Thread.Sleep(20); }
         }
@@ -62,6 +62,7 @@ namespace BriviBex.Tests
                 // A close after sign-in starts the 10 s reconnect; this test's form is gone by then.
                 FormBase.MainXmppCon.Close();
                 Field<System.Timers.Timer>(con, "timerReConnect").Stop();
+                main.Close();
                 main.Dispose();
             }
         }
@@ -96,6 +97,7 @@ namespace BriviBex.Tests
             finally
             {
                 answer.Dispose();
+                main.Close();
                 main.Dispose();
             }
         }
