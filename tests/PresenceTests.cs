@@ -42,14 +42,9 @@ namespace BriviBex.Tests
             }
             finally
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToArray())
-                    f.Dispose();
                 if (student != null)
                     student.Close();
-                FormBase.MainXmppCon.Close();
-                Field<System.Timers.Timer>(con, "timerReConnect").Stop();
-                main.Close();
-                main.Dispose();
+                SignOut(main, con);
             }
         }
     }

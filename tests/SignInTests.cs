@@ -39,6 +39,35 @@ namespace BriviBex.Tests
             for (int i = 0; i < ms / 20 && !until(); i++) { Application.DoEvents(); Thread.Sleep(20); }
         }
 
+        /// <summary>
+        /// Hands back what a signed-in frmMain leaves in the process: its other forms, the rooms
+        /// it joins 3 s after the sign-in (one a second, on a pool thread), and its chat session
+        /// with the reconnect that a close of a signed-in session starts.
+        /// </summary>
+        internal static void SignOut(frmMain main, MyConnectionOperater con)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToArray())
+            {
+                f.Close();
+                f.Dispose();
+            }
+            var joinRooms = Field<System.Timers.Timer>(con, "timerLoginChatRooms");
+            if (joinRooms.Enabled)
+                joinRooms.Stop();
+            else if (con.IsLogin)
+                Pump(() => Util.GroupChatObjs.Count >= FormBase.MainGroupChatListBox.Items.Cast<Component._ChatListBox.ChatListItem>().Sum(i => i.SubItems.Count), 10000);
+            Field<System.Timers.Timer>(con, "timerOnlineRemind").Stop();
+            foreach (ChatRoomMessageOperator room in Util.GroupChatObjs.Values.Cast<ChatRoomMessageOperator>().ToArray())
+                room.Dispose();
+            Util.GroupChatObjs.Clear();
+            FormBase.MainXmppCon.Close();
+            Pump(() => FormBase.MainXmppCon.XmppConnectionState == XmppConnectionState.Disconnected, 5000);
+            Pump(() => false, 100);
+            Field<System.Timers.Timer>(con, "timerReConnect").Stop();
+            main.Close();
+            main.Dispose();
+        }
+
         [Fact]
         public void SignInReachesTheLoggedInViewWithAChatSession()
         {
@@ -59,11 +88,7 @@ namespace BriviBex.Tests
             }
             finally
             {
-                // A close after sign-in starts the 10 s reconnect; this test's form is gone by then.
-                FormBase.MainXmppCon.Close();
-                Field<System.Timers.Timer>(con, "timerReConnect").Stop();
-                main.Close();
-                main.Dispose();
+                SignOut(main, con);
             }
         }
 

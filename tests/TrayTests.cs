@@ -71,14 +71,9 @@ namespace BriviBex.Tests
             }
             finally
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToArray())
-                    f.Dispose();
                 if (parent != null)
                     parent.Close();
-                FormBase.MainXmppCon.Close();
-                Field<System.Timers.Timer>(con, "timerReConnect").Stop();
-                main.Close();
-                main.Dispose();
+                SignOut(main, con);
             }
         }
     }
