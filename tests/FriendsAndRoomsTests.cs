@@ -145,6 +145,10 @@ namespace BriviBex.Tests
 
         public void Dispose()
         {
+            // The room that frmGroupConfirm joined.
+            foreach (ChatRoomMessageOperator room in Util.GroupChatObjs.Values.Cast<ChatRoomMessageOperator>().ToArray())
+                room.Dispose();
+            Util.GroupChatObjs.Clear();
             me.Close();
             peer.Close();
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -8,8 +9,29 @@ using Xunit;
 // they run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
+}
+
 namespace BriviBex.Tests
 {
+    /// <summary>
+    /// The tests call the platform from the thread that holds their forms, as the program does.
+    /// Mono's HttpWebRequest may post a step of a blocking GetResponse to that thread's WinForms
+    /// synchronization context, which the blocked thread never runs: the request then hangs until
+    /// its 100 s timeout. The tests' thread installs no such context.
+    /// </summary>
+    internal static class TestThread
+    {
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Init()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+        }
+    }
+
     public class StartTests
     {
         private static T Field<T>(object owner, string name)
