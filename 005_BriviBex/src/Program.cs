@@ -15,6 +15,9 @@ namespace BriviBex
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Under Mono a blocking web request made on the UI thread can wait on the WinForms
+            // synchronization context until it times out; the program marshals with BeginInvoke.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Common.Config.LoadSettings();
             Application.Run(new frmMain());
         }
