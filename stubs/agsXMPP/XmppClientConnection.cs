@@ -260,12 +260,12 @@ namespace agsXMPP
             Disconnected();
         }
 
-        /// <summary>Answers a request: disco#info with DiscoInfo, a ping with a result, a file offer is left
-        /// to the program, anything else is refused as service-unavailable.</summary>
+        /// <summary>Answers a request: disco#info with DiscoInfo, a ping with a result, a file offer and its
+        /// in-band bytestream are left to the program, anything else is refused as service-unavailable.</summary>
         private void Answer(IQ iq)
         {
             Element query = iq.ChildNodes.Count > 0 ? iq.ChildNodes[0] : null;
-            if (iq.HasTag(typeof(SI))) return;
+            if (iq.HasTag(typeof(SI)) || (query != null && query.Namespace == "http://jabber.org/protocol/ibb")) return;
             IQ reply = new IQ(IqType.result) { To = iq.From, Id = iq.Id };
             if (iq.Type == IqType.get && query != null && query.Namespace == "http://jabber.org/protocol/disco#info")
                 reply.AddChild(DiscoInfo.ToQuery());
