@@ -28,6 +28,7 @@ using Common.Model;
 using BriviBex.MainUI;
 using Configtion;
 using WebServiceManage;
+using WebServiceManage.Model;
 using Message = agsXMPP.protocol.client.Message;
 
 #endregion
