@@ -85,6 +85,11 @@ namespace BriviBex.Tests
                 Assert.Equal("t1003", UserLoginInfo.CurrentUserCode);
                 Assert.False(login.Visible);
                 Assert.Contains(new Common.SavePwd.PwdXml().GetPwdKey(), k => k.Username == "teacher3");
+                // The platform's pages open with the session that the sign-in's name and password give.
+                string session = WebServiceManage.ServiceHelper.MainLoginService.GetIndexLoginKey(UserLoginInfo.LoginBaseInfo.IndexUser.UserName, UserLoginInfo.LoginBaseInfo.LookPwd);
+                string page = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString(Configtion.ServerConfigModel.GgsWebUrl + "/HelpCentre/AmendPass.aspx?sessionID=" + session);
+                Assert.Contains("陈老师（teacher3）", page);
+                Assert.Equal("1003", UserLoginInfo.CurrentUserOrageCode);
             }
             finally
             {

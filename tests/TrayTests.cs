@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -54,6 +56,33 @@ namespace BriviBex.Tests
                 parent.Send(new Message { To = jid, Type = MessageType.normal, Body = "明天下午三点开家长会" });
                 Pump(() => Application.OpenForms.OfType<frmTaskbarNotifier>().Any(), 5000);
                 Assert.Contains(Application.OpenForms.OfType<frmTaskbarNotifier>(), f => f.Visible);
+
+                // A system message with a page waits for the first to close; its link opens the page
+                // in the browser that xdg-open starts (here one that saves it) for the signed-in user.
+                var notice = new Message { To = jid, Type = MessageType.normal, Body = "请查看家长会安排" };
+                notice.SetTag("msgtitle", "家长会");
+                notice.SetTag("path", "/Notice/Show.aspx?id=7");
+                notice.SetTag("hasparm", "2");
+                parent.Send(notice);
+                Pump(() => Util.ReceiveSystemMsgList.Count == 2, 5000);
+                frmTaskbarNotifier first = Application.OpenForms.OfType<frmTaskbarNotifier>().Single();
+                first.Close();
+                Pump(() => Application.OpenForms.OfType<frmTaskbarNotifier>().Any(f => f != first), 5000);
+                frmTaskbarNotifier linked = Application.OpenForms.OfType<frmTaskbarNotifier>().Single(f => f != first);
+                Assert.True(Field<LinkLabel>(linked, "lkbShow").Visible);
+                string page = Path.Combine(Path.GetTempPath(), "briviBexNotice" + Guid.NewGuid().ToString("N") + ".html");
+                Environment.SetEnvironmentVariable("BROWSER", "curl -s -o " + page);
+                try
+                {
+                    typeof(frmTaskbarNotifier).GetMethod("lkbShow_LinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(linked, new object[] { null, null });
+                    Pump(() => File.Exists(page) && new FileInfo(page).Length > 0, 5000);
+                    Assert.Contains("<p>李老师</p><p>/Notice/Show.aspx</p>", File.ReadAllText(page));
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("BROWSER", null);
+                    File.Delete(page);
+                }
 
                 parent.Send(new Message { To = jid, Type = MessageType.chat, Body = "李老师您好" });
                 Pump(() => MainFormOperator.ReceviceMessageList.Count > 0, 5000);

@@ -222,7 +222,8 @@ namespace BriviBex
                         evt_HasClick();
                     }
                 }
-                System.Diagnostics.Process.Start(openUrl);
+                // Under Mono, which opens no address itself, the page opens through xdg-open.
+                System.Diagnostics.Process.Start("xdg-open", openUrl);
                 // Once the link is used, hovering no longer holds the window. If it has already
                 // risen, the count passes 1600 on the first tick with the mouse outside.
                 this.canEnable = false;

@@ -323,8 +323,9 @@ namespace BriviBex
                 // The first character of the user code is dropped before encryption.
                 string uc = Common.DESEncrypt.Encrypt(Common.UserLoginInfo.CurrentUserCode.Remove(0, 1));
                 string alterpwdurl = string.Format("{0}?sessionID={1}&ut={2}&uc={3}", Configtion.ServerConfigModel.GgsWebUrl + "/HelpCentre/AmendPass.aspx", sessionID, ut, uc);
-                // Process.Start on a URL opens it in the default browser.
-                System.Diagnostics.Process.Start(alterpwdurl);
+                // The page opens in the default browser (under Mono, which opens no address itself,
+                // through xdg-open).
+                System.Diagnostics.Process.Start("xdg-open", alterpwdurl);
             }
             catch { }
         }

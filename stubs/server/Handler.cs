@@ -1,6 +1,7 @@
 // Stand-in for the school platform (stubs/server): every request that is not an .asmx service:
-// the sign-in pages under SsoMenuPath, the OpenApi JSON endpoints that Bll calls (replies in the
-// shapes of 003_Models' classes), uploaded files and the skin pictures.
+// the sign-in pages under SsoMenuPath, the pages of the web site (GgsWebUrl) opened with a menu
+// session, the OpenApi JSON endpoints that Bll calls (replies in the shapes of 003_Models'
+// classes), uploaded files and the skin pictures.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -64,6 +65,19 @@ namespace Platform
             }
             else if (file == "retrievepass.aspx")
                 Html(res, "<p>找回密码：本机测试平台的用户与密码见 stubs/server/data.xml</p>"); // the platform's password help page
+            else if (file == "amendpass.aspx")
+                AmendPass(req, res);
+            else if (req.QueryString["sessionID"] != null && path.StartsWith(WebSitePath() + "/", StringComparison.OrdinalIgnoreCase))
+            {
+                // Any other page of the web site (a system message's details): its user and the page asked for.
+                DataRow user;
+                lock (Store.Sync)
+                    user = Store.UserOfToken(req.QueryString["sessionID"]);
+                if (user == null)
+                    Html(res, "<p>会话无效</p>");
+                else
+                    Html(res, "<p>" + HttpUtility.HtmlEncode(user["RealName"]) + "</p><p>" + HttpUtility.HtmlEncode(path.Substring(WebSitePath().Length)) + "</p>");
+            }
             else if (path.IndexOf("/upload/", StringComparison.OrdinalIgnoreCase) >= 0 && File.Exists(Path.Combine(Store.Files, file)))
             {
                 res.ContentType = file.EndsWith(".png") ? "image/png" : file.EndsWith(".gif") ? "image/gif" : file.EndsWith(".bmp") ? "image/bmp" : "image/jpeg";
@@ -92,6 +106,45 @@ namespace Platform
                 res.StatusCode = 404;
                 Html(res, "<p>Not found</p>");
             }
+        }
+
+        /// <summary>The path of the web site (the first city's GGSWebUrl) on this host.</summary>
+        static string WebSitePath()
+        {
+            lock (Store.Sync)
+                return Store.T("city").Rows[0]["GGSWebUrl"].ToString().Replace("{BaseUrl}", "");
+        }
+
+        /// <summary>HelpCentre/AmendPass.aspx: the session's user changes its password, given twice.</summary>
+        static void AmendPass(HttpRequest req, HttpResponse res)
+        {
+            string session = req.QueryString["sessionID"], note = "";
+            DataRow user;
+            lock (Store.Sync)
+            {
+                user = Store.UserOfToken(session);
+                if (user != null && req.HttpMethod == "POST")
+                {
+                    string password = req.Form["newpwd"];
+                    if (string.IsNullOrEmpty(password) || password != req.Form["newpwd2"])
+                        note = "新密码为空或两次输入不一致";
+                    else
+                    {
+                        user["password"] = password;
+                        note = "密码已修改";
+                    }
+                }
+            }
+            if (user == null)
+            {
+                Html(res, "<p>会话无效</p>");
+                return;
+            }
+            Html(res, "<p>修改密码：" + HttpUtility.HtmlEncode(user["RealName"]) + "（" + HttpUtility.HtmlEncode(user["login"]) + "）</p>"
+                + (note.Length > 0 ? "<p>" + note + "</p>" : "")
+                + "<form method=\"post\" action=\"AmendPass.aspx?sessionID=" + HttpUtility.UrlEncode(session) + "\">"
+                + "<p>新密码 <input type=\"password\" name=\"newpwd\"></p><p>确认新密码 <input type=\"password\" name=\"newpwd2\"></p>"
+                + "<p><input type=\"submit\" value=\"修改\"></p></form>");
         }
 
         static void Html(HttpResponse res, string body)

@@ -18,6 +18,7 @@ using Common;
 using Common.Model;
 using WebServiceManage;
 using WebServiceManage.LoginService;
+using WebServiceManage.MainLoginService;
 using BriviBex.AppClassCode;
 using System.Diagnostics;
 
@@ -177,6 +178,7 @@ namespace BriviBex.MainUI
             }
             UserLoginInfo.CurrentUserType = FormBase.GetCurrentUserType(user.UserType);
             UserLoginInfo.CurrentUserCode = user.Openid;
+            UserLoginInfo.CurrentUserOrageCode = user.Openid.Remove(0, 1);
             UserLoginInfo.CurrentUserName = user.RealName;
             UserLoginInfo.UserLoginContent = user;
             UserLoginInfo.CurrentFaceImage = FormBase.GetFaceImageFromUrl(user.Openid.ToLower(), user.Face, user.FaceType.Value, true);
@@ -643,6 +645,10 @@ namespace BriviBex.MainUI
                 Common.UserLoginInfo.AccessToken = h["accesstoken"].ToString();
                 try
                 {
+                    // The pair that GetIndexLoginKey takes for the platform's web pages.
+                    UserLoginInfo.LoginBaseInfo = new LoginIndexModel { IndexUser = new IndexUser { UserName = ccb_UserName.Text.Trim() }, LookPwd = txtPassWord.Text };
+                    if (ccbCity.SelectedValue != null && ccbCity.SelectedValue.ToString() != "-1")
+                        UserLoginInfo.CurrentCity = ccbCity.SelectedValue.ToString();
                     gp = new GetPinfoHandler(Login);
                     gp.BeginInvoke(null, null);
                     if (uC_CbRemember.Checked)
