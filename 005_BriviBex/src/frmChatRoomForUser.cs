@@ -136,6 +136,8 @@ namespace BriviBex
         private System.Windows.Forms.ToolStripButton btnImg;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
         private System.Windows.Forms.ToolStripSplitButton btnChatLogs;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
+        private System.Windows.Forms.ToolStripButton tsbChatRoomConfig;
         private System.Windows.Forms.Timer timer;
         private System.Windows.Forms.ContextMenuStrip cmsGroupManager;
         private System.Windows.Forms.ToolStripMenuItem tsmRemoveMember;
@@ -1455,6 +1457,8 @@ namespace BriviBex
             this.btnImg = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
             this.btnChatLogs = new System.Windows.Forms.ToolStripSplitButton();
+            this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsbChatRoomConfig = new System.Windows.Forms.ToolStripButton();
             this.timer = new System.Windows.Forms.Timer(this.components);
             this.cmsGroupManager = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.tsmRemoveMember = new System.Windows.Forms.ToolStripMenuItem();
@@ -1607,7 +1611,9 @@ namespace BriviBex
             this.toolStripSeparator6,
             this.btnImg,
             this.toolStripSeparator7,
-            this.btnChatLogs});
+            this.btnChatLogs,
+            this.toolStripSeparator8,
+            this.tsbChatRoomConfig});
             this.toolChat.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.toolChat.Location = new System.Drawing.Point(8, 723);
             this.toolChat.Name = "toolChat";
@@ -1673,6 +1679,22 @@ namespace BriviBex
             this.btnChatLogs.Size = new System.Drawing.Size(90, 22);
             this.btnChatLogs.Text = "消息记录";
             this.btnChatLogs.Click += new System.EventHandler(this.btnChatLogs_ButtonClick);
+            // 
+            // toolStripSeparator8
+            // 
+            this.toolStripSeparator8.Name = "toolStripSeparator8";
+            this.toolStripSeparator8.Size = new System.Drawing.Size(6, 23);
+            // 
+            // tsbChatRoomConfig
+            // 
+            this.tsbChatRoomConfig.Image = Common.Resources.groupConfig;
+            this.tsbChatRoomConfig.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.tsbChatRoomConfig.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tsbChatRoomConfig.Name = "tsbChatRoomConfig";
+            this.tsbChatRoomConfig.Size = new System.Drawing.Size(70, 22);
+            this.tsbChatRoomConfig.Text = "群设置";
+            this.tsbChatRoomConfig.ToolTipText = "群设置";
+            this.tsbChatRoomConfig.Click += new System.EventHandler(this.tsbChatRoomConfig_Click);
             // 
             // timer
             // 

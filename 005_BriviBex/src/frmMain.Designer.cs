@@ -38,6 +38,7 @@ namespace BriviBex
             this.tsmReFresh = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmDeleteRoster = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmShowInfo = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmSendFile = new System.Windows.Forms.ToolStripMenuItem();
             this.cmsMain = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.tsmShowMain = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmChangeUser = new System.Windows.Forms.ToolStripMenuItem();
@@ -148,9 +149,10 @@ namespace BriviBex
             this.tsmChatWith,
             this.tsmReFresh,
             this.tsmDeleteRoster,
-            this.tsmShowInfo});
+            this.tsmShowInfo,
+            this.tsmSendFile});
             this.cmsRoster.Name = "cmsRoster";
-            this.cmsRoster.Size = new System.Drawing.Size(149, 92);
+            this.cmsRoster.Size = new System.Drawing.Size(149, 114);
             // 
             // tsmChatWith
             // 
@@ -179,6 +181,13 @@ namespace BriviBex
             this.tsmShowInfo.Size = new System.Drawing.Size(148, 22);
             this.tsmShowInfo.Text = "查看资料";
             this.tsmShowInfo.Click += new System.EventHandler(this.tsmShowInfo_Click);
+            // 
+            // tsmSendFile
+            // 
+            this.tsmSendFile.Name = "tsmSendFile";
+            this.tsmSendFile.Size = new System.Drawing.Size(148, 22);
+            this.tsmSendFile.Text = "发送文件";
+            this.tsmSendFile.Click += new System.EventHandler(this.tsmSendFile_Click);
             // 
             // cmsMain
             // 
@@ -635,6 +644,7 @@ namespace BriviBex
         private System.Windows.Forms.ContextMenuStrip cmsRoster;
         private System.Windows.Forms.ToolStripMenuItem tsmChatWith;
         private System.Windows.Forms.ToolStripMenuItem tsmShowInfo;
+        private System.Windows.Forms.ToolStripMenuItem tsmSendFile;
         private BriviBex.MainUI.UC_Footer uC_Footer;
         private Tools.TextBoxExt txtSearch;
         private System.Windows.Forms.ToolStripMenuItem tsmShowMain;

@@ -173,7 +173,7 @@ namespace BriviBex.ChatRoomUI
                     message1.Type = agsXMPP.protocol.client.MessageType.groupchat;
                     message1.To = groupItem.Jid;
                     message1.AddTag("commond", "removemember");
-                    message1.AddTag("groupkey", groupItem.Jid.Bare);
+                    message1.AddTag("groupkey", groupItem.Jid.User);
                     message1.AddTag("groupname", groupItem.DisplayName);
                     message1.AddTag("userkey", item.userKey);
                     FormBase.MainXmppCon.Send(message1);
