@@ -27,7 +27,6 @@ namespace JetOleDb
 
         public OleDbConnection(string connectionString)
         {
-            ConnectionString = connectionString;
             DbConnectionStringBuilder b = new DbConnectionStringBuilder();
             b.ConnectionString = connectionString;
             object file;
@@ -37,32 +36,23 @@ namespace JetOleDb
             Inner = new SqliteConnection("Data Source=" + path + ";Version=3;Default Timeout=30");
         }
 
-        public string ConnectionString { get; private set; }
         public ConnectionState State { get { return Inner.State; } }
         public void Open() { Inner.Open(); }
         public void Close() { Inner.Close(); }
         public void Dispose() { Inner.Dispose(); }
-
-        public OleDbTransaction BeginTransaction()
-        {
-            return new OleDbTransaction(this, Inner.BeginTransaction());
-        }
     }
 
-    public sealed class OleDbTransaction : IDisposable
+    /// <summary>
+    /// Named by AccessHelper's transaction overload, which nothing calls: the program begins no
+    /// transaction, so none is ever made.
+    /// </summary>
+    public sealed class OleDbTransaction
     {
-        internal readonly SqliteTransaction Inner;
-
-        internal OleDbTransaction(OleDbConnection connection, SqliteTransaction inner)
+        private OleDbTransaction()
         {
-            Connection = connection;
-            Inner = inner;
         }
 
         public OleDbConnection Connection { get; private set; }
-        public void Commit() { Inner.Commit(); }
-        public void Rollback() { Inner.Rollback(); }
-        public void Dispose() { Inner.Dispose(); }
     }
 
     public sealed class OleDbParameter : ICloneable
@@ -73,14 +63,13 @@ namespace JetOleDb
             Value = value;
         }
 
+        /// <summary>SQLite takes the type from the value set afterwards.</summary>
         public OleDbParameter(string name, OleDbType dataType)
         {
             ParameterName = name;
-            OleDbType = dataType;
         }
 
         public string ParameterName { get; set; }
-        public OleDbType OleDbType { get; set; }
         public object Value { get; set; }
 
         public object Clone()
@@ -123,11 +112,6 @@ namespace JetOleDb
                 return cmd.ExecuteScalar();
         }
 
-        public OleDbDataReader ExecuteReader()
-        {
-            return ExecuteReader(CommandBehavior.Default);
-        }
-
         public OleDbDataReader ExecuteReader(CommandBehavior behavior)
         {
             return new OleDbDataReader(Build().ExecuteReader(behavior));
@@ -143,8 +127,6 @@ namespace JetOleDb
         internal SqliteCommand Build()
         {
             SqliteCommand cmd = new SqliteCommand(Translate(CommandText), Connection.Inner);
-            if (Transaction != null)
-                cmd.Transaction = Transaction.Inner;
             foreach (OleDbParameter p in Parameters)
             {
                 SqliteParameter sp = new SqliteParameter();

@@ -193,7 +193,7 @@ namespace Mono.WebKit
             {
                 foreach (Node c in children) c.parent = null;
                 children.Clear();
-                foreach (Node n in Html.Parse(owner, value ?? "", tag)) { n.parent = this; children.Add(n); }
+                foreach (Node n in Html.Parse(owner, value ?? "")) { n.parent = this; children.Add(n); }
                 Changed();
             }
         }
@@ -205,7 +205,7 @@ namespace Mono.WebKit
             {
                 if (this == owner.documentElement) { owner.browser.Render(value); return; }
                 if (parent == null) return;
-                foreach (Node n in Html.Parse(owner, value ?? "", parent.tag)) parent.InsertBefore(n, this);
+                foreach (Node n in Html.Parse(owner, value ?? "")) parent.InsertBefore(n, this);
                 parent.RemoveChild(this);
             }
         }
@@ -281,7 +281,7 @@ namespace Mono.WebKit
             children.Clear();
             Element root = null;
             var loose = new List<Node>();
-            foreach (Node n in Html.Parse(this, html ?? "", null))
+            foreach (Node n in Html.Parse(this, html ?? ""))
             {
                 Element e = n as Element;
                 if (root == null && e != null && e.tag == "html") root = e; else loose.Add(n);
@@ -408,7 +408,7 @@ namespace Mono.WebKit
         }
 
         // Parses HTML into a list of top-level nodes; unknown end tags are dropped, open ones closed at the end.
-        internal static List<Node> Parse(Document doc, string s, string context)
+        internal static List<Node> Parse(Document doc, string s)
         {
             var top = new List<Node>();
             var stack = new List<Element>();

@@ -5,8 +5,9 @@
 // DocumentText and InnerHtml are parsed into the small DOM of Dom.cs. The control shows the
 // document's text in a text box; where the body is contenteditable, what a person types there
 // becomes the body's HTML (pictures stay in place, shown as private-use characters). Ctrl+V there pastes
-// the clipboard's HTML or text; "execCommand('Copy'|'SelectAll'|'Paste')" given to InvokeScript
-// does the same on the view (Mono's HtmlDocument.ExecCommand itself throws NotImplementedException).
+// the clipboard's HTML or text, and so does "execCommand('Paste')" given to InvokeScript (Mono's
+// HtmlDocument.ExecCommand, through which the program copies and selects all, throws
+// NotImplementedException before any engine).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -358,16 +359,8 @@ namespace Mono.WebKit
         {
             Match m = Regex.Match(script ?? "", @"execCommand\s*\(\s*[""']?(\w+)", RegexOptions.IgnoreCase);
             if (!m.Success || view == null) return null;
-            switch (m.Groups[1].Value.ToLowerInvariant())
-            {
-                case "selectall": view.SelectAll(); break;
-                case "copy":
-                    string text = view.SelectionLength > 0 ? view.SelectedText : Body.InnerText;
-                    if (text.Length > 0) Clipboard.SetText(text);
-                    break;
-                case "paste": Paste(); break;
-                default: return null;
-            }
+            if (m.Groups[1].Value.ToLowerInvariant() != "paste") return null;
+            Paste();
             return "true";
         }
 

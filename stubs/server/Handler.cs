@@ -55,29 +55,13 @@ namespace Platform
                 Json(res, user == null ? Result(false, error, "用户名或密码错误", null) : Result(true, null, null, Store.NewToken(user["openid"].ToString())));
             }
             else if (file == "ggsclientmenu.aspx")
-            {
-                DataRow user = Store.UserOfToken(req.QueryString["sessionid"]);
-                string gowhere = HttpUtility.HtmlEncode(req.QueryString["gowhere"]);
-                if (user == null)
-                    Html(res, "<p>会话无效</p>");
-                else
-                    Html(res, "<p>" + HttpUtility.HtmlEncode(user["RealName"]) + "</p><p>" + gowhere + "</p>"); // the app's address, not followed
-            }
+                SessionPage(res, req.QueryString["sessionid"], req.QueryString["gowhere"]); // the app's address, not followed
             else if (file == "retrievepass.aspx")
                 Html(res, "<p>找回密码：本机测试平台的用户与密码见 stubs/server/data.xml</p>"); // the platform's password help page
             else if (file == "amendpass.aspx")
                 AmendPass(req, res);
             else if (req.QueryString["sessionID"] != null && path.StartsWith(WebSitePath() + "/", StringComparison.OrdinalIgnoreCase))
-            {
-                // Any other page of the web site (a system message's details): its user and the page asked for.
-                DataRow user;
-                lock (Store.Sync)
-                    user = Store.UserOfToken(req.QueryString["sessionID"]);
-                if (user == null)
-                    Html(res, "<p>会话无效</p>");
-                else
-                    Html(res, "<p>" + HttpUtility.HtmlEncode(user["RealName"]) + "</p><p>" + HttpUtility.HtmlEncode(path.Substring(WebSitePath().Length)) + "</p>");
-            }
+                SessionPage(res, req.QueryString["sessionID"], path.Substring(WebSitePath().Length)); // a system message's details
             else if (path.IndexOf("/upload/", StringComparison.OrdinalIgnoreCase) >= 0 && File.Exists(Path.Combine(Store.Files, file)))
             {
                 res.ContentType = file.EndsWith(".png") ? "image/png" : file.EndsWith(".gif") ? "image/gif" : file.EndsWith(".bmp") ? "image/bmp" : "image/jpeg";
@@ -113,6 +97,16 @@ namespace Platform
         {
             lock (Store.Sync)
                 return Store.T("city").Rows[0]["GGSWebUrl"].ToString().Replace("{BaseUrl}", "");
+        }
+
+        /// <summary>A page opened with a menu session: the session's user and what was asked for.</summary>
+        static void SessionPage(HttpResponse res, string session, string asked)
+        {
+            DataRow user = Store.UserOfToken(session);
+            if (user == null)
+                Html(res, "<p>会话无效</p>");
+            else
+                Html(res, "<p>" + HttpUtility.HtmlEncode(user["RealName"]) + "</p><p>" + HttpUtility.HtmlEncode(asked) + "</p>");
         }
 
         /// <summary>HelpCentre/AmendPass.aspx: the session's user changes its password, given twice.</summary>
@@ -158,7 +152,7 @@ namespace Platform
         {
             res.ContentType = "application/json";
             res.Charset = "utf-8";
-            res.Write(value as string ?? new JavaScriptSerializer().Serialize(value));
+            res.Write(new JavaScriptSerializer().Serialize(value));
         }
 
         /// <summary>A PublicModel: success, code, msg, result.</summary>
@@ -201,11 +195,6 @@ namespace Platform
             HttpRequest req = context.Request;
             HttpResponse res = context.Response;
             NameValueLookup p = name => req.QueryString[name] ?? req.Form[name];
-            if (action.Equals("OpenApiBasicData/ClientVersion", StringComparison.OrdinalIgnoreCase))
-            {
-                Json(res, Store.T("client").Rows[0]["version"].ToString());
-                return;
-            }
             DataRow me = Store.UserOfToken(p("accesstoken"));
             if (me == null)
             {
@@ -300,8 +289,7 @@ namespace Platform
                     }
                 case "openapichat/delfriendeachother":
                     {
-                        string a = p("openid1"), b = p("openid2");
-                        DataRow[] rows = Store.T("friend").Select(string.Format("(a={0} AND b={1}) OR (a={1} AND b={0})", Store.Q(a), Store.Q(b)));
+                        DataRow[] rows = Store.Friendship(p("openid1"), p("openid2"));
                         foreach (DataRow r in rows)
                             r.Table.Rows.Remove(r);
                         return Result(rows.Length > 0, null, null, null);
@@ -390,7 +378,7 @@ namespace Platform
 
         static DataRow Member(DataRow room, string openid)
         {
-            return Store.First("roommember", "roomKey=" + Store.Q(room["roomKey"].ToString()) + " AND openid=" + Store.Q(openid));
+            return Store.Member(room["roomKey"].ToString(), openid);
         }
 
         static bool IsManager(DataRow room, string openid)

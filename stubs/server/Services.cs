@@ -193,7 +193,7 @@ namespace Platform
         static DataRow Member(string groupKey, string userCode, int userType)
         {
             DataRow u = Store.UserByCode(userCode, userType);
-            return u == null ? null : Store.First("roommember", "roomKey=" + Store.Q(groupKey) + " AND openid=" + Store.Q(u["openid"].ToString()));
+            return u == null ? null : Store.Member(groupKey, u["openid"].ToString());
         }
     }
 

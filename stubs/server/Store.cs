@@ -24,10 +24,8 @@ namespace Platform
             // Tables that may start empty get their columns here.
             Ensure("friend", "a", "b");
             Ensure("room", "roomKey", "roomTitle", "roomIntroduction", "roomNotice", "roomType", "roomRole", "createdUserOpenId");
-            Ensure("roommember", "roomKey", "openid", "isManager");
+            Ensure("roommember", "roomKey", "openid", "isManager", "checkType");
             Ensure("subscription", "uCityCode", "uUserCode", "fCityCode", "fAreaCode", "fSchoolCode", "fSchoolName", "fUserCode", "fUserName", "fUserType", "fState", "Ext1");
-            if (!T("roommember").Columns.Contains("checkType"))
-                T("roommember").Columns.Add("checkType");
             Files = Path.Combine(runFolder, "files");
             Directory.CreateDirectory(Files);
         }
@@ -99,7 +97,18 @@ namespace Platform
 
         public static bool AreFriends(string a, string b)
         {
-            return T("friend").Select(string.Format("(a={0} AND b={1}) OR (a={1} AND b={0})", Q(a), Q(b))).Length > 0;
+            return Friendship(a, b).Length > 0;
+        }
+
+        /// <summary>The friend rows that join a and b, either way round.</summary>
+        public static DataRow[] Friendship(string a, string b)
+        {
+            return T("friend").Select(string.Format("(a={0} AND b={1}) OR (a={1} AND b={0})", Q(a), Q(b)));
+        }
+
+        public static DataRow Member(string roomKey, string openid)
+        {
+            return First("roommember", "roomKey=" + Q(roomKey) + " AND openid=" + Q(openid));
         }
 
         public static string NewToken(string openid)
@@ -116,7 +125,8 @@ namespace Platform
             lock (Tokens)
                 if (token == null || !Tokens.TryGetValue(token, out openid))
                     return null;
-            return User(openid);
+            lock (Sync)
+                return User(openid);
         }
 
         /// <summary>The sign-in request's encryption: DES, CBC, PKCS7, key = IV = "BriviBex", Base64 of UTF-8 text.</summary>

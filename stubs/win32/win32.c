@@ -4,9 +4,9 @@
  * program declares with [DllImport] (the chat forms' GetParent, FormBase's
  * AllocConsole/FreeConsole, Common.Win32API, Common.WinApiOperater and
  * LoadLoginingImage.Win32API). Each entry does nothing and returns a harmless
- * success value. The build compiles it with cc into libuser32.so, libkernel32.so
- * and libgdi32.so; dllmap lines in the programs' .config files point the Windows
- * names at them.
+ * success value. The build compiles it with cc into libwin32.so and copies it as
+ * libuser32.so and libkernel32.so; dllmap lines in BriviBex.exe.config point the
+ * Windows names, gdi32.dll too, at libwin32.so.
  */
 #include <stdint.h>
 
