@@ -63,7 +63,10 @@ namespace Common
             return Resources.man0;
         }
 
-        private static Image ToGray(Image source)
+        /// <summary>
+        /// 图片的灰色版本
+        /// </summary>
+        public static Image ToGray(Image source)
         {
             Bitmap gray = new Bitmap(source.Width, source.Height);
             using (Graphics g = Graphics.FromImage(gray))

@@ -19,11 +19,6 @@ namespace Common {
             }
         }
 
-        public static global::System.Globalization.CultureInfo Culture {
-            get { return resourceCulture; }
-            set { resourceCulture = value; }
-        }
-
         public static global::System.Drawing.Bitmap NoneBack { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("NoneBack", resourceCulture); } }
         public static global::System.Drawing.Bitmap OffBg { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("OffBg", resourceCulture); } }
         public static global::System.Drawing.Bitmap OnBg { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("OnBg", resourceCulture); } }

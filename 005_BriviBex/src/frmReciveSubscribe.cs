@@ -15,7 +15,6 @@ namespace BriviBex
     /// </summary>
     public partial class frmReciveSubscribe : Component.JxSkin.AlForm.AlBaseForm
     {
-        private Message m_msg;
         /// <summary>
         /// 请求者的 openid：消息的 usercode 标签，没有时取发送者的用户名
         /// </summary>
@@ -30,7 +29,6 @@ namespace BriviBex
             btnOk.BackImg = SkinManager.CurrentSkinModel.ChildButton;
             btnCancel.BackImg = SkinManager.CurrentSkinModel.ChildButton;
 
-            m_msg = msg;
             m_userCode = msg.HasTag("usercode") ? msg.GetTag("usercode").ToLower() : msg.From.User.ToLower();
 
             string userName = msg.HasTag("username") ? msg.GetTag("username") : m_userCode;

@@ -52,11 +52,12 @@ namespace BriviBex
 
         /// <summary>
         /// Runs on a pool thread and re-posts itself to the UI thread, as UC_Find's loaders do.
-        /// A failed request leaves the list entry's values on show.
+        /// A failed request leaves the list entry's values on show; a card already closed (its
+        /// window gone) takes nothing.
         /// </summary>
         private void GetUserInfoCompleted(IAsyncResult ar)
         {
-            if (this.IsDisposed)
+            if (this.IsDisposed || !this.IsHandleCreated)
                 return;
             if (this.InvokeRequired)
             {

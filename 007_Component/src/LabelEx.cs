@@ -9,10 +9,6 @@ namespace Component
     /// </summary>
     public class LabelEx : Label
     {
-        public LabelEx()
-        {
-        }
-
         public LabelEx(IContainer container)
         {
             container.Add(this);

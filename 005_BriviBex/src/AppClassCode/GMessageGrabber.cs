@@ -1,15 +1,13 @@
 namespace BriviBex.AppClassCode
 {
     /// <summary>
-    /// Holds the connection operator whose XMPP connection it watches for messages.
+    /// Made by the connection operator for its connection; the messages themselves reach
+    /// OnMessagehandler, so nothing is kept here.
     /// </summary>
     public class GMessageGrabber
     {
-        private MyConnectionOperater m_MyConnectionOperater;
-
         public GMessageGrabber(MyConnectionOperater myConnectionOperater)
         {
-            m_MyConnectionOperater = myConnectionOperater;
         }
     }
 }

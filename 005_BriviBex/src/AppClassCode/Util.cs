@@ -50,14 +50,11 @@ namespace BriviBex.AppClassCode
         public static ArrayList ReceiveSubscribeMsgList = new ArrayList();
 
         /// <summary>
-        /// Shows the standard message box of the given kind.
+        /// Shows the standard message box of the given kind; its one caller gives LoginError.
         /// </summary>
         public static void ShowMessageBox(IWin32Window owner, HarMessageBoxType type)
         {
-            if (type == HarMessageBoxType.LoginError)
-                ShowMessageBox(owner, type, "登录失败", "用户名或密码错误，请重新输入！", null);
-            else
-                ShowMessageBox(owner, type, "连接错误", "连接服务器失败，请检查网络或重试！", null);
+            ShowMessageBox(owner, type, "登录失败", "用户名或密码错误，请重新输入！", null);
         }
 
         /// <summary>

@@ -21,11 +21,6 @@ namespace Component.PushPanel
             get { return items.Count; }
         }
 
-        public PushPanelItem this[int index]
-        {
-            get { return items[index]; }
-        }
-
         public void AddRange(PushPanelItem[] newItems)
         {
             foreach (PushPanelItem item in newItems)

@@ -21,11 +21,6 @@ namespace Component._ChatListBox
             get { return items[index]; }
         }
 
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
         public void Add(ChatListItem item)
         {
             item.OwnerChatListBox = owner;

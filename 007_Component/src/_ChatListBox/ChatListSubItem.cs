@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Drawing;
-using System.Drawing.Imaging;
 using agsXMPP;
 using Common.Model;
 
@@ -118,22 +117,7 @@ namespace Component._ChatListBox
         /// </summary>
         public Image GetDarkImage()
         {
-            if (HeadImage == null)
-                return null;
-            Bitmap bmp = new Bitmap(HeadImage.Width, HeadImage.Height);
-            ColorMatrix cm = new ColorMatrix(new float[][] {
-                new float[] { 0.3f, 0.3f, 0.3f, 0, 0 },
-                new float[] { 0.59f, 0.59f, 0.59f, 0, 0 },
-                new float[] { 0.11f, 0.11f, 0.11f, 0, 0 },
-                new float[] { 0, 0, 0, 1, 0 },
-                new float[] { 0, 0, 0, 0, 1 } });
-            using (ImageAttributes ia = new ImageAttributes())
-            using (Graphics g = Graphics.FromImage(bmp))
-            {
-                ia.SetColorMatrix(cm);
-                g.DrawImage(HeadImage, new Rectangle(0, 0, bmp.Width, bmp.Height), 0, 0, HeadImage.Width, HeadImage.Height, GraphicsUnit.Pixel, ia);
-            }
-            return bmp;
+            return HeadImage == null ? null : Common.FaceManager.ToGray(HeadImage);
         }
     }
 }
