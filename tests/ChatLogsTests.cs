@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Common;
 using Component._ChatListBox;
 using Xunit;
+using static BriviBex.Tests.SignInTests;
 
 namespace BriviBex.Tests
 {
@@ -14,11 +15,6 @@ namespace BriviBex.Tests
     /// </summary>
     public class ChatLogsTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         private static string Shown(WebBrowser wb, string expected)
         {
             for (int i = 0; i < 300; i++)

@@ -16,6 +16,7 @@ using Component;
 using Component._ChatListBox;
 using Xunit;
 using Message = agsXMPP.protocol.client.Message;
+using static BriviBex.Tests.SignInTests;
 
 namespace BriviBex.Tests
 {
@@ -31,8 +32,8 @@ namespace BriviBex.Tests
         public ChatTests()
         {
             Config.LoadSettings();
-            me = Connect("t1001");
-            peer = Connect("t1002");
+            me = FriendsAndRoomsTests.Connect("t1001");
+            peer = FriendsAndRoomsTests.Connect("t1002");
             // What the signed-in frmMain holds: the connection, the settings and the class list.
             FormBase.MainXmppCon = me;
             UserLoginInfo.CurrentUserCode = "t1001";
@@ -43,29 +44,6 @@ namespace BriviBex.Tests
             FormBase.MainRosterChatListBox.Items.Add(classItem);
             contact = new ChatListSubItem { UserKey = "t1002", DisplayName = "李老师", GroupKey = "c101", Jid = new Jid("t1002@localhost"), HeadImage = new Bitmap(4, 4) };
             classItem.SubItems.Add(contact);
-        }
-
-        /// <summary>Signs in to the chat server as MyConnectionOperater does, registering on the first time.</summary>
-        private static XmppClientConnection Connect(string user)
-        {
-            var con = new XmppClientConnection { Server = "localhost", Username = user, Password = user, Resource = Config.Chat_Resource, Priority = 1, Port = Config.Chat_Prot };
-            var started = new ManualResetEvent(false);
-            con.OnXmppConnectionStateChanged += (s, state) => { if (state == XmppConnectionState.SessionStarted) started.Set(); };
-            con.OnAuthError += (s, e) => { con.Close(); con.RegisterAccount = true; con.Open(); };
-            con.OnIq += (s, iq) => { if (iq.Type == IqType.error && iq.Error != null && (int)iq.Error.Code == 409) { con.RegisterAccount = false; con.Open(); } };
-            con.Open();
-            Assert.True(started.WaitOne(20000), user + " signs in to the chat server");
-            return con;
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
-        private static void Pump(Func<bool> done)
-        {
-            for (int i = 0; i < 500 && !done(); i++) { Application.DoEvents(); Thread.Sleep(20); }
         }
 
         /// <summary>Drags a region on the screenshot dialog once it is open, as a person would.</summary>
@@ -93,14 +71,14 @@ namespace BriviBex.Tests
             chat.Show();
             UC_Editor send = Field<UC_Editor>(chat, "htmlSend");
             WebBrowser forSend = Field<WebBrowser>(chat, "wbFroSend");
-            Pump(() => send.Document != null && send.Document.Body != null && forSend.Document != null && forSend.Document.GetElementById("forsend") != null);
+            Pump(() => send.Document != null && send.Document.Body != null && forSend.Document != null && forSend.Document.GetElementById("forsend") != null, 10000);
             // 屏幕截图: the picture is saved under the user's chat pictures and pasted into the send box.
             DragOnTheCaptureDialogWhenItOpens();
             Field<ToolStripButton>(chat, "btnImg").PerformClick();
             Assert.Contains("<img", send.BodyHtml);
             send.BodyHtml = "你好" + send.BodyHtml;
             Field<Button>(chat, "btnSend").PerformClick();
-            Pump(() => got != null);
+            Pump(() => got != null, 10000);
             chat.Close();
 
             Assert.NotNull(got);
@@ -120,7 +98,7 @@ namespace BriviBex.Tests
             var history = new frmChatLogs(contact, RecordType.Chat);
             history.Show();
             WebBrowser shown = Field<WebBrowser>(history, "htmlChatLogs");
-            Pump(() => shown.Document != null && shown.Document.Body != null && (shown.Document.Body.InnerHtml ?? "").Contains("你好"));
+            Pump(() => shown.Document != null && shown.Document.Body != null && (shown.Document.Body.InnerHtml ?? "").Contains("你好"), 10000);
             Assert.Contains("你好", shown.Document.Body.InnerHtml);
             history.Close();
         }

@@ -9,6 +9,7 @@ using Component;
 using Component._ChatListBox;
 using Xunit;
 using Message = agsXMPP.protocol.client.Message;
+using static BriviBex.Tests.SignInTests;
 
 namespace BriviBex.Tests
 {
@@ -44,11 +45,6 @@ namespace BriviBex.Tests
             FormBase.MainGroupChatListBox.Items.Add(FormBase.MyUserGroupItem);
         }
 
-        private static void Pump(Func<bool> done)
-        {
-            for (int i = 0; i < 500 && !done(); i++) { Application.DoEvents(); Thread.Sleep(20); }
-        }
-
         [Fact]
         public void MessageSentFromTheRoomFormReachesTheOtherMemberAndTheLog()
         {
@@ -60,7 +56,7 @@ namespace BriviBex.Tests
             Util.GroupChatObjs.Remove(room.Jid.Bare.ToLower());
             FormBase.MainXmppCon = me;
             new ChatRoomMessageOperator(room.Jid, "t1001");
-            Pump(() => peerRoom.OnLineRoster.Contains("t1001"));
+            Pump(() => peerRoom.OnLineRoster.Contains("t1001"), 10000);
 
             // Opened from the recent list, which hands rooms to the groups tab's double-click; the
             // form hooks the room once its pane has loaded, and then sets canOpenWindow.
@@ -70,14 +66,14 @@ namespace BriviBex.Tests
             var form = Util.GroupChatForms[room.Jid.Bare.ToLower()] as frmChatRoom;
             Assert.NotNull(form);
             var editor = form.Controls.OfType<ChatUI.UC_Editor>().Single();
-            Pump(() => frmMain.canOpenWindow);
+            Pump(() => frmMain.canOpenWindow, 10000);
 
             string text = "room " + Guid.NewGuid().ToString("N");
             Message got = null;
             peerRoom.GroupChatMessage += (s, m, d) => { if (m.Body != null && m.Body.Contains(text)) got = m; };
             editor.BodyHtml = text;
             ((Button)form.Controls["btnSend"]).PerformClick();
-            Pump(() => got != null);
+            Pump(() => got != null, 10000);
 
             Assert.NotNull(got);
             Assert.Equal("t1001", got.From.Resource);
@@ -92,7 +88,7 @@ namespace BriviBex.Tests
             var create = new frmUserGroupCreate();
             create.Show();
             var type = (ComboBox)create.Controls["ddlGroupType"];
-            Pump(() => type.Items.Count > 0);
+            Pump(() => type.Items.Count > 0, 10000);
             if (type.SelectedIndex < 0) type.SelectedIndex = 0;
             create.Controls["txtGroupName"].Text = "备课组";
             ChatListBox pick = (ChatListBox)create.Controls["chatListBoxForPickUp"];

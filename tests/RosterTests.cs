@@ -17,19 +17,11 @@ namespace BriviBex.Tests
     /// </summary>
     public class RosterTests
     {
-        private static string SignIn(string login)
-        {
-            var req = (HttpWebRequest)WebRequest.Create(Config.SsoMenuPath + "ggsClientLogin.aspx?userkey=" + Uri.EscapeDataString(DESEncrypt.Encrypt(login)) + "&secret=" + Uri.EscapeDataString(DESEncrypt.Encrypt("123456")));
-            req.AllowAutoRedirect = false;
-            using (WebResponse res = req.GetResponse())
-                return res.Headers["Location"].Split(new[] { "accesstoken=" }, StringSplitOptions.None)[1];
-        }
-
         [Fact]
         public void SignedInTeacherGetsClassGroupsFriendsAndRooms()
         {
             Config.LoadSettings();
-            UserLoginInfo.AccessToken = SignIn("teacher1");
+            UserLoginInfo.AccessToken = FriendsAndRoomsTests.SignIn("teacher1");
             UserLoginInfo.CurrentUserCode = "t1001";
             FormBase.userBaseExHelper = new UserBaseExHelper("t1001");
             FormBase.MainRosterChatListBox = new ChatListBox();

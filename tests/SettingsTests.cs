@@ -8,16 +8,12 @@ using BriviBex.MainUI;
 using Common;
 using Configtion;
 using Xunit;
+using static BriviBex.Tests.SignInTests;
 
 namespace BriviBex.Tests
 {
     public class SettingsTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         [Fact]
         public void OptionsTurnedOffInTheSettingsWindowStayOffAtTheNextSignIn()
         {

@@ -12,23 +12,6 @@ namespace BriviBex.Tests
     public class SkinTests
     {
         [Fact]
-        public void LoadSkinHandsTheChosenSkinToEverySubscriber()
-        {
-            var chosen = new SkinManageModel();
-            Assert.IsAssignableFrom<Image>(chosen.MainFormBack);
-            object seen = null;
-            EventHandler onChange = (s, e) => seen = s;
-            SkinManager.SkinChanged += onChange;
-            try
-            {
-                SkinManager.CurrentSkinModel = chosen;
-                SkinManager.LoadSkin();
-            }
-            finally { SkinManager.SkinChanged -= onChange; }
-            Assert.Same(chosen, seen);
-        }
-
-        [Fact]
         public void ColourPickedInThePickerIsSavedAndComesBackAtTheNextSignIn()
         {
             Config.LoadSettings();

@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using BriviBex.MainUI;
 using Xunit;
+using static BriviBex.Tests.SignInTests;
 
 // The tests share the program's static settings (Common.Config, the databases it creates), so
 // they run one at a time.
@@ -34,11 +35,6 @@ namespace BriviBex.Tests
 
     public class StartTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         [Fact]
         public void MainWindowOpensOnTheSignInWithThePlatformsCities()
         {

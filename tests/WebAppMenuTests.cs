@@ -6,16 +6,12 @@ using System.Windows.Forms;
 using BriviBex.MainUI;
 using Common;
 using Xunit;
+using static BriviBex.Tests.SignInTests;
 
 namespace BriviBex.Tests
 {
     public class WebAppMenuTests
     {
-        private static void Until(Func<bool> done)
-        {
-            for (int i = 0; i < 500 && !done(); i++) { Application.DoEvents(); Thread.Sleep(20); }
-        }
-
         [Fact]
         public void TeachersAppButtonOpensThePlatformsMenuPageSignedIn()
         {
@@ -34,10 +30,10 @@ namespace BriviBex.Tests
             {
                 menu.LoadUserItems();
                 var strip = (ToolStrip)typeof(UC_TMainMenu).GetField("toolStrip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(menu);
-                Until(() => strip.Items[0].Tag != null);
+                Pump(() => strip.Items[0].Tag != null, 10000);
                 Assert.Equal("班务管理", strip.Items[0].Text);
                 strip.Items[0].PerformClick();
-                Until(() => File.Exists(page) && new FileInfo(page).Length > 0);
+                Pump(() => File.Exists(page) && new FileInfo(page).Length > 0, 10000);
                 string html = File.ReadAllText(page);
                 Assert.Contains("张老师", html);
                 Assert.Contains("/ggswork/show.jsp", html);
