@@ -1,4 +1,6 @@
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using agsXMPP;
 using Common.Model;
 using Component;
@@ -85,6 +87,38 @@ namespace BriviBex.Tests
             box.OffLineAllRoster();
             Assert.Equal(0, box.Items[0].SubItems.GetOnLineNumber());
             Assert.Equal(0, box.Items[1].SubItems.GetOnLineNumber());
+        }
+
+        private static byte[] Draw(ChatListBox box)
+        {
+            using (var bitmap = new Bitmap(box.Width, box.Height))
+            using (var stream = new MemoryStream())
+            {
+                box.DrawToBitmap(bitmap, new Rectangle(Point.Empty, box.Size));
+                bitmap.Save(stream, ImageFormat.Bmp);
+                return stream.ToArray();
+            }
+        }
+
+        // A room that only shows the number (GroupMsgCheckType 2) keeps its messages in the row's
+        // cache: the list draws how many beside the name, at both icon sizes, until the room form
+        // empties the cache.
+        [Fact]
+        public void UnreadMessagesAreCountedBesideTheName()
+        {
+            ChatListBox box = Roster();
+            box.Size = new Size(240, 300);
+            ChatListSubItem row = box.GetSubItemByUserKey("t1");
+            foreach (ChatListItemIcon size in new[] { ChatListItemIcon._50px, ChatListItemIcon._30px })
+            {
+                box.IconSizeMode = size;
+                byte[] read = Draw(box);
+                row.MessageCache.Add("one");
+                row.MessageCache.Add("two");
+                Assert.NotEqual(read, Draw(box));
+                row.MessageCache.Clear();
+                Assert.Equal(read, Draw(box));
+            }
         }
 
         [Fact]

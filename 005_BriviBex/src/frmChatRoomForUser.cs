@@ -473,6 +473,7 @@ namespace BriviBex
                     IncomingMessage(msg);
                 }
                 _messageCache.Clear();
+                FormBase.MainGroupChatListBox.Invalidate();
             }
         }
         /// <summary>
