@@ -25,7 +25,7 @@ namespace BriviBex.Tests
             UserLoginInfo.CurrentUserKey = "parent2";
             UserLoginInfo.UserLoginContent = Bll.UserInfo.GetLoginedUserInfo();
             UserLoginInfo.CurrentFaceImage = new Bitmap(40, 40);
-            string signature = "签名" + DateTime.Now.Ticks % 100000;
+            string signature = "签名 &" + DateTime.Now.Ticks % 100000;
 
             var info = new frmTeacherInfo();
             bool updated = false;

@@ -65,7 +65,7 @@ namespace Bll
             string accesstoken = UserLoginInfo.AccessToken;
 
             string postData = string.Format("accesstoken={0}&key={1}&value={2}",
-                accesstoken, key, value);
+                accesstoken, key, System.Uri.EscapeDataString(value));
 
             // Updates one field per call, selected by key. It uses GET, so key and value travel in
             // the URL.
