@@ -62,7 +62,7 @@ namespace BriviBex.Tests
             Assert.Equal(2, cache.Count);
             var contact = (UserBaseEx)cache["tabc"];
             Assert.Equal(7, contact.systemIcon);
-            Assert.Equal("", contact.signName);
+            Assert.Equal("sign", contact.signName);
         }
 
         [Fact]

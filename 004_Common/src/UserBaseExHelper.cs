@@ -53,8 +53,8 @@ namespace Common
             // contact cannot both see zero rows and insert twice.
             lock (syncRoot)
             {
-                signName = string.Empty;
-                nickName = string.Empty;
+                signName = signName ?? string.Empty;
+                nickName = nickName ?? string.Empty;
 
                 // A row is identified by the pair of owner and contact, so the same contact can
                 // have separate rows under different signed-in users.
@@ -144,7 +144,7 @@ namespace Common
         public static void DelModels()
         {
             // Removes every cached picture for all users, not only the current one.
-            string sqlText = "delete userModels";
+            string sqlText = "delete from userModels";
             AccessHelper.ExecuteNonQuery(Config.ChatRecordDBConnString
                 , sqlText, null);
         }
@@ -231,7 +231,9 @@ namespace Common
                 byte[] byteImg = ds.Tables[0].Rows[0]["modelImage"] as byte[];
                 MemoryStream ms = new MemoryStream(byteImg, true);
                 ms.Write(byteImg, 0, byteImg.Length);
-                Bitmap bmp = new Bitmap(ms);
+                Bitmap bmp;
+                using (Bitmap src = new Bitmap(ms))
+                    bmp = new Bitmap(src);
                 ms.Close();
                 ModelImage m = new ModelImage();
                 m.img = bmp;
