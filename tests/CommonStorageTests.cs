@@ -48,8 +48,8 @@ namespace BriviBex.Tests
             Assert.Equal("0", reloaded.HashSettings["CBA1"]);
             Assert.Equal("0", reloaded.GetGgsValue("CBA1"));
             Assert.Empty(new UserSettings("UserB").HashSettings);
-            // A key never set has no row: the code reads the missing value as null.
-            Assert.Throws<NullReferenceException>(() => reloaded.GetGgsValue("IconBigOrSmall"));
+            // A key never set has no row and reads as empty.
+            Assert.Equal("", reloaded.GetGgsValue("IconBigOrSmall"));
         }
 
         [Fact]

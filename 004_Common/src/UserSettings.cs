@@ -104,7 +104,7 @@ namespace Common
 				};
             object value = AccessHelper.ExecuteScalar(Config.ChatRecordDBConnString
                 , sqlText, parameters);
-            return value.ToString();
+            return Convert.ToString(value);
         }
 
         private void LoadUserSettings()
