@@ -29,11 +29,19 @@ namespace BriviBex.AppClassCode
                     else if (DockableForm.Left <= 0)//窗体左方
                     {
                         DockableForm.Left = -6;
+                        if (DockableForm.Top < -6)
+                        {
+                            DockableForm.Top = -6;
+                        }
 
                     }
                     else if (DockableForm.Left + DockableForm.Width >= Screen.PrimaryScreen.WorkingArea.Width)//窗体右方
                     {
                         DockableForm.Left = Screen.PrimaryScreen.WorkingArea.Width - DockableForm.Width;
+                        if (DockableForm.Top < -6)
+                        {
+                            DockableForm.Top = -6;
+                        }
                     }
                     else
                     {
