@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Threading;
 using System.Net;
+using System.Net.NetworkInformation;
 using System.Text.RegularExpressions;
 using static Common.UserLoginInfo;
 
@@ -32,12 +33,24 @@ namespace BriviBex.AppClassCode
             catch
             {
                 //防止端口被占用重新实例化端口监听
+                if (!IsPortInUse(port))
+                    throw;
                 listener = new HttpListener();
                 StartListen();
                 return;
             }
             listenThread1 = new Thread(new ParameterizedThreadStart(startlistener));
             listenThread1.Start();
+        }
+
+        private static bool IsPortInUse(int checkPort)
+        {
+            foreach (IPEndPoint ep in IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpListeners())
+            {
+                if (ep.Port == checkPort)
+                    return true;
+            }
+            return false;
         }
 
 
@@ -69,7 +82,19 @@ namespace BriviBex.AppClassCode
         /// <param name="result"></param>
         private void ListenerCallback(IAsyncResult result)
         {
-            HttpListenerContext context = listener.EndGetContext(result);
+            HttpListenerContext context;
+            try
+            {
+                context = listener.EndGetContext(result);
+            }
+            catch (HttpListenerException)
+            {
+                return;
+            }
+            catch (ObjectDisposedException)
+            {
+                return;
+            }
             Thread.Sleep(1000);
             string callBackFun = context.Request.QueryString["jsonpcallback"];
             if (callBackFun != null && !Regex.IsMatch(callBackFun, @"^[A-Za-z_$][\w$.]*$"))
