@@ -53,6 +53,10 @@ namespace BriviBex.Tests
 
                 parent = Classmate("p2001");
                 var jid = new Jid("t1002", "localhost", Config.Chat_Resource);
+                // A system message with parameter 3 is never shown, and holds back none after it.
+                var silent = new Message { To = jid, Type = MessageType.normal, Body = "3" };
+                silent.SetTag("hasparm", "3");
+                parent.Send(silent);
                 parent.Send(new Message { To = jid, Type = MessageType.normal, Body = "明天下午三点开家长会" });
                 Pump(() => Application.OpenForms.OfType<frmTaskbarNotifier>().Any(), 5000);
                 Assert.Contains(Application.OpenForms.OfType<frmTaskbarNotifier>(), f => f.Visible);

@@ -125,6 +125,10 @@ namespace BriviBex.AppClassCode
             else
             {
                 //系统消息
+                if (msg.HasTag("hasparm") && msg.GetTag("hasparm") == "3")
+                {
+                    return;
+                }
                 if (Util.ReceiveSystemMsgList.Count == 0)
                 {
                     this.ReceiveSystemMsg(msg);
