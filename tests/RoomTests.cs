@@ -55,7 +55,7 @@ namespace BriviBex.Tests
             var peerRoom = new ChatRoomMessageOperator(room.Jid, "t1002");
             Util.GroupChatObjs.Remove(room.Jid.Bare.ToLower());
             FormBase.MainXmppCon = me;
-            new ChatRoomMessageOperator(room.Jid, "t1001");
+            var myRoom = new ChatRoomMessageOperator(room.Jid, "t1001");
             Pump(() => peerRoom.OnLineRoster.Contains("t1001"), 10000);
 
             // Opened from the recent list, which hands rooms to the groups tab's double-click; the
@@ -79,6 +79,15 @@ namespace BriviBex.Tests
             Assert.Equal("t1001", got.From.Resource);
             Assert.True(ChatLogsHelper.isExistRClogs("t1001", "c101", got.Id));
             form.Close();
+
+            // The member's presence once more, as ReConnect sends it; the member then leaves.
+            int seen = 0;
+            peerRoom.GroupChatPresence += (s, p, d) => { if (p.From.Resource == "t1001") seen++; };
+            myRoom.ReConnect();
+            Pump(() => seen == 1, 10000);
+            myRoom.Dispose();
+            Pump(() => seen == 2, 10000);
+            Assert.DoesNotContain("t1001", peerRoom.OnLineRoster.Cast<string>());
             peerRoom.Dispose();
         }
 

@@ -100,7 +100,10 @@ namespace BriviBex
             }
             else
             {
-                OnLineRoster.Add(pres.From.Resource);
+                if (!OnLineRoster.Contains(pres.From.Resource))
+                {
+                    OnLineRoster.Add(pres.From.Resource);
+                }
             }
             // Listeners are told of every presence, errors included, after OnLineRoster has been
             // updated.
