@@ -41,9 +41,9 @@ namespace BriviBex.ChatRoomUI
                 return GetGroupCheckId();
             }
             set {
-                // Compared against the last value set, not the current selection; the field starts
+                // Compared against both the last value set and the current selection; the field starts
                 // at 0.
-                if (groupCheckId == value) return;
+                if (groupCheckId == value && GetGroupCheckId() == value) return;
                 groupCheckId = value;
                 SetRadioButtonCheckedForSafe();
             }
@@ -58,7 +58,7 @@ namespace BriviBex.ChatRoomUI
                 return GetGroupMessageRole();
             }
             set {
-                if (groupMessageRole == value) return;
+                if (groupMessageRole == value && GetGroupMessageRole() == value) return;
                 groupMessageRole = value;
                 SetRadioButtonCheckedForMsgCheck();
             }
