@@ -23,6 +23,7 @@ namespace BriviBex.ChatRoomUI
         public event RemoveMemberHandle Even_RemoveMemver;
         public delegate void RemoveMemberHandle(object sender, HarListBoxItem item);
         private int memberCount = 0;
+        private bool memberRemoved = false;
 
         public UserGroupRole UserGroupRoleType
         {
@@ -138,6 +139,7 @@ namespace BriviBex.ChatRoomUI
                         if (FormBase.ShowConfrimDialog(this, "是否确定移除“" + item.Title + "”?") == DialogResult.OK)
                         {
                             RemoveMember(item);
+                            if (!memberRemoved) return;
                             listViewEx.Items.Remove(listViewEx.SelectedItems[0]);
                             // Subscribers are told only after a confirmed removal, and the row is
                             // already gone from the list by then.
@@ -164,6 +166,7 @@ namespace BriviBex.ChatRoomUI
         {
             bool IsW = WebServiceManage.ServiceHelper.GgsGroupService.DeleteGroupMember(
                 groupItem.Jid.User,item.cityCode, item.PersonelCode,item.UserType.GetHashCode());
+            memberRemoved = IsW;
             // Neither message is sent unless the service reports the deletion succeeded.
             if (IsW)
             {
