@@ -630,6 +630,8 @@ namespace BriviBex.MainUI
         private void wbLogin_Navigated(object sender, WebBrowserNavigatedEventArgs e)
         {
             string u = e.Url.ToString();
+            if (u.IndexOf('#') < 0)
+                return;
             u = u.Substring(u.IndexOf('#'));
             u = u.Replace("#", "");
             string[] us = u.Split('&');
