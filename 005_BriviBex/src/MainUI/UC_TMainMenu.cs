@@ -142,8 +142,8 @@ namespace BriviBex.MainUI
                     for (int i = 0; i < model.Length; i++)
                     {
                         Base_BaseModel ub = model[i];
-                        this.toolStrip.Items[i].Text = ub.modelName;
                         ModelImage mi = UserBaseExHelper.GetModelImage(ub.id);
+                        System.Drawing.Image img;
                         // The cached icon is reused only when its stored version equals modelType.
                         // Otherwise the icon is fetched again and stored with modelType as its
                         // version.
@@ -152,7 +152,7 @@ namespace BriviBex.MainUI
                             // The button gets its own bitmap drawn from the cached image, not the
                             // cached instance itself.
                             System.Drawing.Image imagecopy = getImageClone(mi.img);
-                            this.toolStrip.Items[i].Image = imagecopy;
+                            img = imagecopy;
                         }
                         else if (!string.IsNullOrEmpty(ub.picPath))
                         {
@@ -160,14 +160,19 @@ namespace BriviBex.MainUI
                             // default icon is shown.
                             bool flat = UserBaseExHelper.AddModelImg(ub.id, ub.picPath, ub.modelType);
                             if (flat)
-                                this.toolStrip.Items[i].Image = getImageClone(UserBaseExHelper.GetModelImage(ub.id).img);
+                                img = getImageClone(UserBaseExHelper.GetModelImage(ub.id).img);
                             else
-                                this.toolStrip.Items[i].Image = Resources.man0;
+                                img = Resources.man0;
                         }
                         else
                         {
-                            this.toolStrip.Items[i].Image = Resources.man0;
+                            img = Resources.man0;
                         }
+                        this.Invoke((MethodInvoker)delegate
+                        {
+                            this.toolStrip.Items[i].Text = ub.modelName;
+                            this.toolStrip.Items[i].Image = img;
+                        });
 
                         if (ub.id == 4 || ub.id == 10)
                         {
@@ -344,10 +349,10 @@ namespace BriviBex.MainUI
 
                     {
                         Product ub = model[i];
-                        this.toolStrip1.Items[i].Text = ub.ProductName;
                         // Product ids are offset by 999 to form the cache key, so product 702 is
                         // stored under 1701.
                         ModelImage mi = UserBaseExHelper.GetModelImage(ub.Id.Value + 999);
+                        System.Drawing.Image img;
 
                         // No version comparison is made here. The icon is requested whenever
                         // ImageUrl is set, with the product id passed as the version.
@@ -355,14 +360,19 @@ namespace BriviBex.MainUI
                         {
                             bool flat = UserBaseExHelper.AddModelImg(ub.Id.Value + 999, ub.ImageUrl, ub.Id.Value);
                             if (flat)
-                                this.toolStrip1.Items[i].Image = getImageClone(UserBaseExHelper.GetModelImage(ub.Id.Value + 999).img);
+                                img = getImageClone(UserBaseExHelper.GetModelImage(ub.Id.Value + 999).img);
                             else
-                                this.toolStrip1.Items[i].Image = Resources.man0;
+                                img = Resources.man0;
                         }
                         else
                         {
-                            this.toolStrip1.Items[i].Image = Resources.man0;
+                            img = Resources.man0;
                         }
+                        this.Invoke((MethodInvoker)delegate
+                        {
+                            this.toolStrip1.Items[i].Text = ub.ProductName;
+                            this.toolStrip1.Items[i].Image = img;
+                        });
                         Base_BaseModel ubdd = new Base_BaseModel();
                         ubdd.modelName = ub.ProductName;
                         ubdd.picPath = ub.ImageUrl;
