@@ -172,6 +172,8 @@ namespace BriviBex.RosterUI
                     // EndInvoke must be called on the instance that began the call, and a later
                     // province choice may already have replaced the field.
                     List<AreaCodeModel> datalist = (asyncResault.AsyncState as GetGetCitysHandler).EndInvoke(asyncResault);
+                    if (!object.ReferenceEquals(asyncResault.AsyncState, cityHandel))
+                        return;
                     FormBase.BindDorpDownList(ddlCity, datalist, "CityName", "Mark");
                 }
             }
@@ -213,6 +215,8 @@ namespace BriviBex.RosterUI
                     // Same rule as GetCitysCompleted: end the call on the delegate carried in
                     // AsyncState.
                     List<AreaCodeModel> datalist = (asyncResault.AsyncState as GetGetAreasHandler).EndInvoke(asyncResault);
+                    if (!object.ReferenceEquals(asyncResault.AsyncState, areaHandel))
+                        return;
                     FormBase.BindDorpDownList(ddlArea, datalist, "CityName", "Mark");
                 }
             }
@@ -250,6 +254,8 @@ namespace BriviBex.RosterUI
                 if (asyncResault != null)
                 {
                     List<SchoolSimpleModel> datalist = (asyncResault.AsyncState as GetGetSchoolHandler).EndInvoke(asyncResault);
+                    if (!object.ReferenceEquals(asyncResault.AsyncState, schoolHandel))
+                        return;
                     FormBase.BindDorpDownList(ddlSchool, datalist, "CityName", "Mark");
                     // The school list starts disabled in the designer and is enabled only once a
                     // list has been bound.
@@ -291,7 +297,10 @@ namespace BriviBex.RosterUI
                 {
                     // Kept so ddlGrade_SelectedIndexChanged can find a grade's classes without
                     // another server call.
-                    schoolGradeModelList = (asyncResault.AsyncState as GetGetSchoolGradeHandler).EndInvoke(asyncResault);
+                    List<SchoolGradeClassModel> gradeList = (asyncResault.AsyncState as GetGetSchoolGradeHandler).EndInvoke(asyncResault);
+                    if (!object.ReferenceEquals(asyncResault.AsyncState, schoolGradeHandel))
+                        return;
+                    schoolGradeModelList = gradeList;
                     FormBase.BindDorpDownList(ddlGrade, schoolGradeModelList, "CityName", "Mark");
                     ddlGrade.Enabled = true;
                 }
