@@ -22,6 +22,7 @@ namespace BriviBex.RosterUI
             this.SetStyle(System.Windows.Forms.ControlStyles.OptimizedDoubleBuffer, true);
 
             btnAddRoster.BackImg = Common.Resources.addRoster;
+            picSex.Visible = false;
         }
 
         private AddFriendDelegate addFriendHandler;
