@@ -88,7 +88,7 @@ namespace BriviBex.RosterUI
             get { return sex; }
             set
             {
-                if (sex == value) return;
+                if (sex == value && sex != 0) return;
                 sex = value;
 
                 // 1 shows the boy icon, 2 the girl icon, any other value hides it.
