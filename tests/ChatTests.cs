@@ -64,8 +64,8 @@ namespace BriviBex.Tests
         [Fact]
         public void ScreenshotAndTextReachThePeerAndAreLoggedAndShownInTheHistory()
         {
-            Message got = null;
-            peer.OnMessage += (s, m) => { if (m.Type == MessageType.chat) got = m; };
+            var received = new System.Collections.Generic.List<Message>();
+            peer.OnMessage += (s, m) => { if (m.Type == MessageType.chat) lock (received) received.Add(m); };
 
             var chat = new frmChat(contact);
             chat.Show();
@@ -78,11 +78,17 @@ namespace BriviBex.Tests
             Assert.Contains("<img", send.BodyHtml);
             send.BodyHtml = "你好" + send.BodyHtml;
             Field<Button>(chat, "btnSend").PerformClick();
-            Pump(() => got != null, 10000);
+            // A second message sent while the first one's picture is still uploading.
+            send.BodyHtml = "再见";
+            Field<Button>(chat, "btnSend").PerformClick();
+            Pump(() => received.Count == 2, 10000);
             chat.Close();
 
-            Assert.NotNull(got);
+            Assert.Equal(2, received.Count);
+            Message got = received[0];
             Assert.Contains("你好", got.Body);
+            Assert.DoesNotContain("再见", got.Body);
+            Assert.Contains("再见", received[1].Body);
             Assert.Equal("张老师", got.Nickname.Value);
             string picture = Directory.GetFiles(Path.Combine(Config.ChatImagePath, "t1001", "image")).OrderBy(File.GetLastWriteTime).Last();
             string big = System.Text.RegularExpressions.Regex.Match(got.Body, "src_big=\"?'?([^\"' >]+)").Groups[1].Value;

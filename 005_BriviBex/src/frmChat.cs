@@ -352,6 +352,10 @@ namespace BriviBex
                 wbFroSend.Document.GetElementById("forsend").InnerHtml = "";
 
             wbFroSend.Document.GetElementById("forsend").InnerHtml = htmlSend.BodyHtml;
+            HtmlElement pending = wbFroSend.Document.CreateElement("div");
+            pending.Id = "p" + msgId;
+            wbFroSend.Document.Body.AppendChild(pending);
+            pending.InnerHtml = htmlSend.BodyHtml;
             gp = new UploadImagesHandler(uploadImages);
             AsyncCallback asyncCallback = new AsyncCallback(AsyncCallbackImpl);
             gp.BeginInvoke(msgId, asyncCallback, null);
@@ -371,8 +375,13 @@ namespace BriviBex
             msg.Id = msgId;
             string ub = "<span class='Title'><span class='other'>" + msg.Nickname.Value + "</span>#MSGTIME#</span>";
 
-            GetBodyHtml gb = new GetBodyHtml(GetBody);
-            string str = (string)this.Invoke(gb);
+            string str = string.Empty;
+            this.Invoke((MethodInvoker)delegate
+            {
+                HtmlElement pending = wbFroSend.Document.GetElementById("p" + msgId);
+                str = pending.InnerHtml;
+                pending.OuterHtml = "";
+            });
 
             msg.Body = "<div id='" + msg.Id.ToString() + "'>" + ub + "<span class=mesCon style='"+uC_FontStyle.FontStyle+"'>" + str + "</span></div>";
 
@@ -451,38 +460,52 @@ namespace BriviBex
                     GetWebBrowserDocument gwd = new GetWebBrowserDocument(GetDocument);
                     HtmlDocument hd = (HtmlDocument)this.Invoke(gwd);
 
-                    GetImageElement gie = new GetImageElement(GetImgElement);
-                    HtmlElementCollection myimages = (HtmlElementCollection)this.Invoke(gie);
-
-                    foreach (HtmlElement hestr in myimages)
+                    List<HtmlElement> copyImgs = new List<HtmlElement>();
+                    List<string> copyUrls = new List<string>();
+                    this.Invoke((MethodInvoker)delegate
                     {
-                        string id = "#"+hestr.GetAttribute("id");
-                        if (ExpressionManager.SysExpressions.ContainsKey(id))
-                        {
-                            hestr.SetAttribute("src", "#loading#");
-                        }
-                        else
-                        {
-                            string turl = hestr.GetAttribute("src");
+                        HtmlElementCollection myimages = wbFroSend.Document.GetElementById("p" + msgId).GetElementsByTagName("img");
 
-                            if (turl.IndexOf("file:///") > -1)//如果是复制过来的图片
+                        foreach (HtmlElement hestr in myimages)
+                        {
+                            string id = "#"+hestr.GetAttribute("id");
+                            if (ExpressionManager.SysExpressions.ContainsKey(id))
                             {
-
-                                WebRequest req = WebRequest.Create(turl);
-                                WebResponse response = req.GetResponse();
-                                Stream stream = response.GetResponseStream();
-                                BinaryReader reader = new BinaryReader(stream);
-                                Byte[] obj = reader.ReadBytes((Int32)stream.Length);
-                                stream.Flush();
-                                stream.Close();
-
-                                string imgUrl = PuService.UploadFile(obj, turl.Substring(turl.LastIndexOf('.')));
-
                                 hestr.SetAttribute("src", "#loading#");
-                                hestr.SetAttribute("src_big", Configtion.ServerConfigModel.ChatImageServerPath + imgUrl);
+                            }
+                            else
+                            {
+                                string turl = hestr.GetAttribute("src");
 
+                                if (turl.IndexOf("file:///") > -1)//如果是复制过来的图片
+                                {
+                                    copyImgs.Add(hestr);
+                                    copyUrls.Add(turl);
+                                }
                             }
                         }
+                    });
+
+                    for (int i = 0; i < copyImgs.Count; i++)
+                    {
+                        HtmlElement hestr = copyImgs[i];
+                        string turl = copyUrls[i];
+
+                        WebRequest req = WebRequest.Create(turl);
+                        WebResponse response = req.GetResponse();
+                        Stream stream = response.GetResponseStream();
+                        BinaryReader reader = new BinaryReader(stream);
+                        Byte[] obj = reader.ReadBytes((Int32)stream.Length);
+                        stream.Flush();
+                        stream.Close();
+
+                        string imgUrl = PuService.UploadFile(obj, turl.Substring(turl.LastIndexOf('.')));
+
+                        this.Invoke((MethodInvoker)delegate
+                        {
+                            hestr.SetAttribute("src", "#loading#");
+                            hestr.SetAttribute("src_big", Configtion.ServerConfigModel.ChatImageServerPath + imgUrl);
+                        });
                     }
                     SendHtmlTo(msgId, hd);
                 }
@@ -578,34 +601,50 @@ namespace BriviBex
             GetWebBrowserDocumentChat gwd = new GetWebBrowserDocumentChat(GetDocumentChat);
             HtmlDocument hd = (HtmlDocument)this.Invoke(gwd);
 
-            HtmlElementCollection myimages = hd.GetElementById(msgId).GetElementsByTagName("img");
-            foreach (HtmlElement hestr in myimages)
+            List<HtmlElement> loadImgs = new List<HtmlElement>();
+            List<string> loadUrls = new List<string>();
+            this.Invoke((MethodInvoker)delegate
             {
-                string id = "#" + hestr.GetAttribute("id");
-                if (ExpressionManager.SysExpressions.ContainsKey(id))//是系统中的表情,转换成pack相对路径
+                HtmlElementCollection myimages = hd.GetElementById(msgId).GetElementsByTagName("img");
+                foreach (HtmlElement hestr in myimages)
                 {
-                    hestr.SetAttribute("src", Config.ChatExpressionImageUrl + hestr.GetAttribute("id").ToString() + ".gif");
-                }
-                else//用户上传的表情从服务器下载下来
-                {
-                    //从服务器下载用户表情
-                    string turl = hestr.GetAttribute("src_big");
-
-                    if (string.IsNullOrEmpty(turl))
+                    string id = "#" + hestr.GetAttribute("id");
+                    if (ExpressionManager.SysExpressions.ContainsKey(id))//是系统中的表情,转换成pack相对路径
                     {
-                        if (hestr.GetAttribute("src").IndexOf("loading26") < 0)
+                        hestr.SetAttribute("src", Config.ChatExpressionImageUrl + hestr.GetAttribute("id").ToString() + ".gif");
+                    }
+                    else//用户上传的表情从服务器下载下来
+                    {
+                        //从服务器下载用户表情
+                        string turl = hestr.GetAttribute("src_big");
+
+                        if (string.IsNullOrEmpty(turl))
                         {
-                            turl = hestr.GetAttribute("src");
+                            if (hestr.GetAttribute("src").IndexOf("loading26") < 0)
+                            {
+                                turl = hestr.GetAttribute("src");
+                            }
                         }
+                        loadImgs.Add(hestr);
+                        loadUrls.Add(turl);
                     }
+                }
+            });
 
-                    string fileName = turl.Substring(turl.LastIndexOf('/') + 1);
-                    if (!Directory.Exists(Common.Config.ChatImagePath + Common.UserLoginInfo.CurrentUserCode + "\\image\\"))
-                    {
-                        Directory.CreateDirectory(Common.Config.ChatImagePath + Common.UserLoginInfo.CurrentUserCode + "\\image\\");
-                    }
+            for (int i = 0; i < loadImgs.Count; i++)
+            {
+                HtmlElement hestr = loadImgs[i];
+                string turl = loadUrls[i];
 
-                    bool rt = Downloader.DownloadPicture(turl, Common.Config.ChatImagePath + Common.UserLoginInfo.CurrentUserCode + "\\image\\" + fileName,5000);
+                string fileName = turl.Substring(turl.LastIndexOfAny(new char[] { '/', '\\' }) + 1);
+                if (!Directory.Exists(Common.Config.ChatImagePath + Common.UserLoginInfo.CurrentUserCode + "\\image\\"))
+                {
+                    Directory.CreateDirectory(Common.Config.ChatImagePath + Common.UserLoginInfo.CurrentUserCode + "\\image\\");
+                }
+
+                bool rt = Downloader.DownloadPicture(turl, Common.Config.ChatImagePath + Common.UserLoginInfo.CurrentUserCode + "\\image\\" + fileName,5000);
+                this.Invoke((MethodInvoker)delegate
+                {
                     if (rt)
                     {
                         string u = "file:///" + Common.Config.ChatImagePath.Replace('\\', '/') + "//" + Common.UserLoginInfo.CurrentUserCode + "/image/" + fileName;
@@ -616,7 +655,7 @@ namespace BriviBex
                         hestr.SetAttribute("src", Config.ChatImageErrorImg);
                     }
                     hestr.SetAttribute("src_big", "none");
-                }
+                });
             }
 
             MsgRecordHandel msgHandle = new MsgRecordHandel(MsgRecord);
@@ -884,6 +923,7 @@ namespace BriviBex
 
             AppClassCode.Util.ChatForms.Remove(m_Jid.Bare.ToLower());
             AppClassCode.FormBase.MainXmppCon.MessageGrabber.Remove(m_Jid);
+            AppClassCode.FormBase.MainXmppCon.PresenceGrabber.Remove(m_Jid);
 
             IntPtr process = WinApiOperater.GetCurrentProcess();
             WinApiOperater.SetProcessWorkingSetSize(process, -1, -1);
