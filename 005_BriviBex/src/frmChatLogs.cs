@@ -348,6 +348,10 @@ namespace BriviBex
         protected override void Dispose(bool disposing)
         {
 
+            if (disposing)
+            {
+                Configtion.SkinManager.SkinChanged -= new EventHandler(SkinManager_SkinChanged);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
