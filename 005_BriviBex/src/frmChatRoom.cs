@@ -294,7 +294,8 @@ namespace BriviBex
                         msgTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     }
                     msg.SetTag("msgtime", msgTime);
-                    msg.Body = msg.Body.Replace("#MSGTIME#", msgTime);
+                    if (msg.Body != null)
+                        msg.Body = msg.Body.Replace("#MSGTIME#", msgTime);
 
                     this.IncomingMessage(msg);
 
@@ -501,28 +502,35 @@ namespace BriviBex
         {
             frmChatRoom.GetWebBrowserDocumentChat getBrowserDocument = new GetWebBrowserDocumentChat(GetDocumentChat);
             HtmlDocument hd = (HtmlDocument)this.Invoke(getBrowserDocument);
-            HtmlElementCollection hec = hd.GetElementById(msg.Id).GetElementsByTagName("img");
+            System.Collections.ArrayList hec = new System.Collections.ArrayList();
+            this.Invoke((MethodInvoker)delegate
+            {
+                foreach (HtmlElement el in hd.GetElementById(msg.Id).GetElementsByTagName("img"))
+                {
+                    hec.Add(el);
+                }
+            });
             foreach (HtmlElement he in hec)
             {
-                string id = "#" + he.GetAttribute("id");
+                string id = "#" + GetElementAttribute(he, "id");
                 if (Common.ExpressionManager.SysExpressions.ContainsKey(id))
                 {
-                    he.SetAttribute("src", Common.Config.ChatExpressionImageUrl + he.GetAttribute("id").ToString() + ".gif");
+                    SetElementAttribute(he, "src", Common.Config.ChatExpressionImageUrl + GetElementAttribute(he, "id").ToString() + ".gif");
                 }
                 else
                 {
-                    string imgUrl = he.GetAttribute("src_big");
+                    string imgUrl = GetElementAttribute(he, "src_big");
 
                     string imgUrl_Big = "";
-                    if (string.IsNullOrEmpty(imgUrl) && he.GetAttribute("src").IndexOf("loading26") < 0)
+                    if (string.IsNullOrEmpty(imgUrl) && GetElementAttribute(he, "src").IndexOf("loading26") < 0)
                     {
-                        imgUrl_Big = he.GetAttribute("src");
+                        imgUrl_Big = GetElementAttribute(he, "src");
                     }
                     else
                     {
-                        imgUrl_Big = he.GetAttribute("src_big");
+                        imgUrl_Big = GetElementAttribute(he, "src_big");
                     }
-                    string imgRemoteName = imgUrl_Big.Substring(imgUrl_Big.LastIndexOf('/') + 1);
+                    string imgRemoteName = imgUrl_Big.Substring(imgUrl_Big.LastIndexOfAny(new char[] { '/', '\\' }) + 1);
                     if (!Directory.Exists(Common.Config.ChatImagePath + Common.UserLoginInfo.CurrentUserCode + "\\image\\"))
                     {
                         Directory.CreateDirectory(Common.Config.ChatImagePath + Common.UserLoginInfo.CurrentUserCode + "\\image\\");
@@ -532,19 +540,29 @@ namespace BriviBex
                     if (isDownLoad)
                     {
                         string imgLocalUrl = "file:///" + Common.Config.ChatImagePath.Replace('\\', '/') + "//" + Common.UserLoginInfo.CurrentUserCode + "/image/" + imgRemoteName;
-                        he.SetAttribute("src", imgLocalUrl);
+                        SetElementAttribute(he, "src", imgLocalUrl);
                     }
                     else
                     {
-                        he.SetAttribute("src", Common.Config.ChatImageErrorImg);
+                        SetElementAttribute(he, "src", Common.Config.ChatImageErrorImg);
                     }
 
-                    he.SetAttribute("src_big", "none");
+                    SetElementAttribute(he, "src_big", "none");
 
                     MsgRecordHandel msgRecord = new MsgRecordHandel(this.MsgRecord);
                     this.Invoke(msgRecord, new object[] { msg });
                 }
             }
+        }
+        private string GetElementAttribute(HtmlElement he, string name)
+        {
+            string value = null;
+            this.Invoke((MethodInvoker)delegate { value = he.GetAttribute(name); });
+            return value;
+        }
+        private void SetElementAttribute(HtmlElement he, string name, string value)
+        {
+            this.Invoke((MethodInvoker)delegate { he.SetAttribute(name, value); });
         }
         private void LoadTeacherGroupList()
         {
