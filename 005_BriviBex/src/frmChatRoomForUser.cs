@@ -366,7 +366,7 @@ namespace BriviBex
                         datetime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     }
                     msg.SetTag("msgtime", datetime);
-                    msg.Body=msg.Body.Replace("#MSGTIME#", datetime);
+                    if (msg.Body != null) msg.Body=msg.Body.Replace("#MSGTIME#", datetime);
                     IncomingMessage(msg);
 
                     if (base.WindowState == FormWindowState.Minimized || !htmlSend.Focused)
@@ -578,6 +578,11 @@ namespace BriviBex
         //聊天记录框加载收到的图片
         private void LoadImg(Message msg)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new LoadImageHandler(LoadImg), msg);
+                return;
+            }
             #region 重新加载记录框图片内容，判断是否存在，不存在则重新加载
             GetWebBrowserDocumentChat getdoc = new GetWebBrowserDocumentChat(GetDocumentChat);
             HtmlDocument hd = (HtmlDocument)this.Invoke(getdoc, null);
@@ -603,7 +608,7 @@ namespace BriviBex
                     }
                     string str2;
                     str1 = he.GetAttribute("src_big");
-                    str2 = str1.Substring(str1.LastIndexOf('/') + 1);
+                    str2 = str1.Substring(str1.LastIndexOfAny(new char[] { '/', '\\' }) + 1);
                     if (!Directory.Exists(Config.ChatImagePath + UserLoginInfo.CurrentUserCode + @"\image\"))
                     {
                         Directory.CreateDirectory(Config.ChatImagePath + UserLoginInfo.CurrentUserCode + @"\image\");
@@ -1302,9 +1307,12 @@ namespace BriviBex
             if (b)
             {
                 //删除成员成功
-                HarRoster.Remove(citem.UserKey);
-                citem.Status = ChatListSubItem.UserStatus.OffLine;//系统创建的离线时都为离线
-                chatListBoxGroup.RemoveSubItem(citem.UserKey);
+                this.Invoke((MethodInvoker)delegate
+                {
+                    HarRoster.Remove(citem.UserKey);
+                    citem.Status = ChatListSubItem.UserStatus.OffLine;//系统创建的离线时都为离线
+                    chatListBoxGroup.RemoveSubItem(citem.UserKey);
+                });
 
                 #region 发送消息给其他用户成员删除信息
                 Message msg = new Message();
