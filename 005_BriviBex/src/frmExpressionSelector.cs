@@ -84,7 +84,7 @@ namespace BriviBex
         {
             ChatUI.Item Item_n = new Item();
             Item_n = uC_ExpressionSelector1.GetCurrentItem();
-            if (!Item_n.Pic.Equals(null))
+            if (Item_n != null && Item_n.Pic != null)
             {
                 //触发事件
                 if (ExpressionSelectedImg != null)
