@@ -1002,6 +1002,10 @@ namespace BriviBex
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                SkinManager.SkinChanged -= new EventHandler(SkinManager_SkinChanged);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
