@@ -1686,7 +1686,7 @@ namespace BriviBex
                 // once, so the index shift caused by RemoveAt does no harm.
                 for (int i = 0; i < MainFormOperator.ReceviceMessageList.Count; i++)
                 {
-                    if (MainFormOperator.ReceviceMessageList[i].Jid.Bare.Equals(selSubItem.Jid.Bare))
+                    if (MainFormOperator.ReceviceMessageList[i].Jid != null && MainFormOperator.ReceviceMessageList[i].Jid.Bare.Equals(selSubItem.Jid.Bare))
                     {
                         MainFormOperator.ReceviceMessageList.RemoveAt(i);
 
