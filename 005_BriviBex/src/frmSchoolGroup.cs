@@ -223,7 +223,7 @@ namespace BriviBex
                         sendTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     }
                     msg.SetTag("msgtime", sendTime);
-                    msg.Body = msg.Body.Replace("#MSGTIME#", sendTime);
+                    if (msg.Body != null) msg.Body = msg.Body.Replace("#MSGTIME#", sendTime);
                     IncomingMessage(msg);
                     if (this.WindowState == FormWindowState.Minimized || !this.htmlSend.Focused)
                     {
@@ -405,6 +405,11 @@ namespace BriviBex
         }
         private void LoadImg(agsXMPP.protocol.client.Message msg)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new LoadImageHandler(LoadImg), msg);
+                return;
+            }
             //读取聊天框
             GetWebBrowserDocumentChat gd = new GetWebBrowserDocumentChat(GetDocumentChat);
             HtmlDocument hd = (HtmlDocument)this.Invoke(gd);
@@ -425,8 +430,8 @@ namespace BriviBex
                     {
                         srcTem = ele.GetAttribute("src");
                     }
-                    string url = ele.GetAttribute("src_big");
-                    string fileName = url.Substring(url.LastIndexOf('/') + 1);
+                    string url = srcTem;
+                    string fileName = url.Substring(url.Replace('\\', '/').LastIndexOf('/') + 1);
                     if (!System.IO.Directory.Exists(Config.ChatImagePath + UserLoginInfo.CurrentUserCode + "\\image\\"))
                     {
                         System.IO.Directory.CreateDirectory(Config.ChatImagePath + UserLoginInfo.CurrentUserCode + "\\image\\");
