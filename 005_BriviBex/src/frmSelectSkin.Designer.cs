@@ -278,7 +278,7 @@ namespace BriviBex
             this.tsbColor3.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.tsbColor3.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbColor3.Name = "tsbColor3";
-            this.tsbColor3.Size = new System.Drawing.Size(23, 4);
+            this.tsbColor3.Size = new System.Drawing.Size(23, 20);
             this.tsbColor3.Click += new System.EventHandler(this.tsb_Click);
             // 
             // tsbColor4
