@@ -154,7 +154,7 @@ namespace BriviBex
                         // lookup by pageIndex finds it on a later visit. Only pages with at least
                         // one row get here. Errors and empty pages are not cached and are
                         // requested again next time.
-                        SkinManager.skinsCache.Add(pagerModel.cindex.ToString(), pagerModel);
+                        SkinManager.skinsCache[pagerModel.cindex.ToString()] = pagerModel;
                         if (isfirst)
                         {
                             // Same rule as the cached path: (Count + 13) / 14 pages, set only from
@@ -403,6 +403,7 @@ namespace BriviBex
             {
                 components.Dispose();
             }
+            ServiceHelper.GgsSkin.GetSkinByPageCompleted -= new GetSkinByPageCompletedEventHandler(GgsSkin_GetSkinByPageCompleted);
             Util.FormsOnly.Remove("frmSelectSkin");
             base.Dispose(disposing);
         }
