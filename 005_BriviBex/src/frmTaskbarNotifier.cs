@@ -243,6 +243,7 @@ namespace BriviBex
 
         protected override void Dispose(bool disposing)
         {
+            SkinManager.SkinChanged -= new EventHandler(SkinManager_SkinChanged);
             if (disposing && (components != null))
             {
                 components.Dispose();
