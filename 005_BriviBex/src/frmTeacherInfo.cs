@@ -283,6 +283,7 @@ namespace BriviBex
 
             // Discards the unsaved signature and preview by reloading the shared login state.
             txtRemark.text = UserLoginInfo.UserLoginContent.Signature;
+            this.selectedImage = null;
 
 
             picMyPhoto.Image = Common.UserLoginInfo.CurrentFaceImage;
