@@ -107,6 +107,8 @@ namespace BriviBex
             // Runs whether or not disposing is true, so the entry is always dropped.
             FormsOnly.Remove("frmUserConfig");//从字典中移除
 
+            SkinManager.SkinChanged -= new EventHandler(this.SkinManager_SkinChanged);
+
 
 
             base.Dispose(disposing);
