@@ -282,6 +282,7 @@ namespace BriviBex
             }
             // This runs whether or not disposing is true, so the registry entry is always cleared.
             Util.FormsOnly.Remove("frmUserGroupCreate");
+            Configtion.SkinManager.SkinChanged -= new EventHandler(SkinManager_SkinChanged);
             base.Dispose(disposing);
         }
         #endregion overrides
