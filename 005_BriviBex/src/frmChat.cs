@@ -928,6 +928,7 @@ namespace BriviBex
             IntPtr process = WinApiOperater.GetCurrentProcess();
             WinApiOperater.SetProcessWorkingSetSize(process, -1, -1);
 
+            Configtion.SkinManager.SkinChanged -= new EventHandler(SkinManager_SkinChanged);
             base.Dispose(disposing);
         }
 

@@ -1064,6 +1064,7 @@ namespace BriviBex
             BriviBex.AppClassCode.Util.GroupChatForms.Remove(m_RoomJid.Bare.ToLower());
             IntPtr process = Common.WinApiOperater.GetCurrentProcess();
             Common.WinApiOperater.SetProcessWorkingSetSize(process, -1, -1);
+            SkinManager.SkinChanged -= new EventHandler(SkinManager_SkinChanged);
             base.Dispose(disposing);
         }
 

@@ -1437,6 +1437,7 @@ namespace BriviBex
             AppClassCode.Util.GroupChatForms.Remove(this.m_RoomJid.Bare.ToLower());
             IntPtr hWin32Proc = WinApiOperater.GetCurrentProcess();//获取当前进程     
             WinApiOperater.SetProcessWorkingSetSize(hWin32Proc, -1, -1);
+            SkinManager.SkinChanged -= new EventHandler(SkinManager_SkinChanged);
             base.Dispose(disposing);
         }
         private void InitializeComponent()

@@ -17,6 +17,7 @@ namespace BriviBex
             {
                 components.Dispose();
             }
+            Configtion.SkinManager.SkinChanged -= new System.EventHandler(SkinManager_SkinChanged);
             base.Dispose(disposing);
         }
 

@@ -956,6 +956,7 @@ namespace BriviBex
             IntPtr pHandle = WinApiOperater.GetCurrentProcess();
             WinApiOperater.SetProcessWorkingSetSize(pHandle, -1, -1);
 
+            Configtion.SkinManager.SkinChanged -= new EventHandler(SkinManager_SkinChanged);
             base.Dispose(disposing);
         }
 

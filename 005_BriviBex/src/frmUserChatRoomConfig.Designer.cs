@@ -11,6 +11,7 @@ namespace BriviBex
                 components.Dispose();
             }
             BriviBex.AppClassCode.Util.FormsOnly.Remove("frmUserChatRoomConfig");
+            Configtion.SkinManager.SkinChanged -= new System.EventHandler(SkinManager_SkinChanged);
             base.Dispose(disposing);
         }
 

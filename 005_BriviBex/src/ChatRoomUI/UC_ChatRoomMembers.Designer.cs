@@ -10,6 +10,7 @@ namespace BriviBex.ChatRoomUI
             {
                 components.Dispose();
             }
+            Configtion.SkinManager.SkinChanged -= SkinManager_SkinChanged;
             base.Dispose(disposing);
         }
 
