@@ -5,7 +5,7 @@
 set -u
 source "$(dirname "$0")/prepare.sh"
 [ -n "${DISPLAY:-}" ] || { start_xvfb; echo "no DISPLAY: the program runs on Xvfb $DISPLAY"; }
-exe="$PWD/005_BriviBex/bin/Debug/BriviBex.exe"
+exe="$PWD/BriviBex/bin/Debug/BriviBex.exe"
 # The program reads data\Face and other relative paths from its own folder.
 (cd "$(dirname "$exe")" && mono "$exe")
 while pgrep -f -- "$exe" >/dev/null; do sleep 1; done

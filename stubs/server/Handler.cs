@@ -1,6 +1,6 @@
 // Stand-in for the school platform (stubs/server): every request that is not an .asmx service:
 // the sign-in pages under SsoMenuPath, the pages of the web site (GgsWebUrl) opened with a menu
-// session, the OpenApi JSON endpoints that Bll calls (replies in the shapes of 003_Models'
+// session, the OpenApi JSON endpoints that Bll calls (replies in the shapes of Models'
 // classes), uploaded files and the skin pictures.
 using System;
 using System.Collections;

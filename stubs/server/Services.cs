@@ -1,6 +1,6 @@
 // Stand-in for the school platform (stubs/server): the ASMX web services the client calls, SOAP
 // document/literal in the namespace http://tempuri.org/, with the element names of the client's
-// proxies (006_WebServiceManage). Each .asmx file under www/ names one class here.
+// proxies (WebServiceManage). Each .asmx file under www/ names one class here.
 using System;
 using System.Data;
 using System.IO;
