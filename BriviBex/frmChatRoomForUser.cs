@@ -613,8 +613,8 @@ namespace BriviBex
                     {
                         Directory.CreateDirectory(Config.ChatImagePath + UserLoginInfo.CurrentUserCode + @"\image\");
                     }
-                    bool MDC = Common.Downloader.DownloadPicture(str1, Config.ChatImagePath + UserLoginInfo.CurrentUserCode + @"\image\" + str2, 5000);
-                    if (MDC)
+                    bool downloaded = Common.Downloader.DownloadPicture(str1, Config.ChatImagePath + UserLoginInfo.CurrentUserCode + @"\image\" + str2, 5000);
+                    if (downloaded)
                     {
                         string str3;
                         str3 = "file:///" + Config.ChatImagePath.Replace('\\', '/') + "//" + UserLoginInfo.CurrentUserCode + "/image/" + str2;

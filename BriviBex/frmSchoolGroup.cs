@@ -430,13 +430,12 @@ namespace BriviBex
                     {
                         srcTem = ele.GetAttribute("src");
                     }
-                    string url = srcTem;
-                    string fileName = url.Substring(url.Replace('\\', '/').LastIndexOf('/') + 1);
+                    string fileName = srcTem.Substring(srcTem.LastIndexOfAny(new char[] { '/', '\\' }) + 1);
                     if (!System.IO.Directory.Exists(Config.ChatImagePath + UserLoginInfo.CurrentUserCode + "\\image\\"))
                     {
                         System.IO.Directory.CreateDirectory(Config.ChatImagePath + UserLoginInfo.CurrentUserCode + "\\image\\");
                     }
-                    bool downloadOk = Downloader.DownloadPicture(url, Config.ChatImagePath + UserLoginInfo.CurrentUserCode + "\\image\\" + fileName, 5000);
+                    bool downloadOk = Downloader.DownloadPicture(srcTem, Config.ChatImagePath + UserLoginInfo.CurrentUserCode + "\\image\\" + fileName, 5000);
                     if (downloadOk)
                     {
                         string urlF = "file:///" + Config.ChatImagePath.Replace('\\', '/') + "//" + UserLoginInfo.CurrentUserCode + "/image/" + fileName;

@@ -164,11 +164,11 @@ namespace BriviBex.ChatRoomUI
         /// <param name="item"></param>
         private void RemoveMember(HarListBoxItem item)
         {
-            bool IsW = WebServiceManage.ServiceHelper.GgsGroupService.DeleteGroupMember(
+            bool deleted = WebServiceManage.ServiceHelper.GgsGroupService.DeleteGroupMember(
                 groupItem.Jid.User,item.cityCode, item.PersonelCode,item.UserType.GetHashCode());
-            memberRemoved = IsW;
+            memberRemoved = deleted;
             // Neither message is sent unless the service reports the deletion succeeded.
-            if (IsW)
+            if (deleted)
             {
                 //通知群里的人，有成员被移除
                     agsXMPP.protocol.client.Message message1 = new agsXMPP.protocol.client.Message();

@@ -151,15 +151,14 @@ namespace BriviBex.MainUI
                         {
                             // The button gets its own bitmap drawn from the cached image, not the
                             // cached instance itself.
-                            System.Drawing.Image imagecopy = getImageClone(mi.img);
-                            img = imagecopy;
+                            img = getImageClone(mi.img);
                         }
                         else if (!string.IsNullOrEmpty(ub.picPath))
                         {
                             // On a true result the icon is read back from the cache. On false, the
                             // default icon is shown.
-                            bool flat = UserBaseExHelper.AddModelImg(ub.id, ub.picPath, ub.modelType);
-                            if (flat)
+                            bool stored = UserBaseExHelper.AddModelImg(ub.id, ub.picPath, ub.modelType);
+                            if (stored)
                                 img = getImageClone(UserBaseExHelper.GetModelImage(ub.id).img);
                             else
                                 img = Resources.man0;
@@ -358,8 +357,8 @@ namespace BriviBex.MainUI
                         // ImageUrl is set, with the product id passed as the version.
                         if (!string.IsNullOrEmpty(ub.ImageUrl))
                         {
-                            bool flat = UserBaseExHelper.AddModelImg(ub.Id.Value + 999, ub.ImageUrl, ub.Id.Value);
-                            if (flat)
+                            bool stored = UserBaseExHelper.AddModelImg(ub.Id.Value + 999, ub.ImageUrl, ub.Id.Value);
+                            if (stored)
                                 img = getImageClone(UserBaseExHelper.GetModelImage(ub.Id.Value + 999).img);
                             else
                                 img = Resources.man0;
