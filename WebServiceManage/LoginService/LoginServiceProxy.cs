@@ -1,7 +1,7 @@
 namespace WebServiceManage.LoginService {
     
     /// <summary>
-    /// 登录识别服务 (EipWebServie/LoginService.asmx). No method of it is called; its data types are in Reference.cs, Reference.2.cs and LoginService.cs.
+    /// 登录识别服务 (EipWebServie/LoginService.asmx). No method of it is called; its data types are in Reference.cs, UsersAndPowers.cs and LoginService.cs.
     /// </summary>
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]

@@ -1,7 +1,7 @@
 namespace WebServiceManage.SchoolBaseService {
     
     /// <summary>
-    /// 学校服务. No method of it is called; the completion arguments of its calls are in Reference.2.cs.
+    /// 学校服务. No method of it is called; the completion arguments of its calls are in CompletedEventArgs.cs.
     /// </summary>
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
