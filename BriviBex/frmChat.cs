@@ -375,13 +375,8 @@ namespace BriviBex
             msg.Id = msgId;
             string ub = "<span class='Title'><span class='other'>" + msg.Nickname.Value + "</span>#MSGTIME#</span>";
 
-            string str = string.Empty;
-            this.Invoke((MethodInvoker)delegate
-            {
-                HtmlElement pending = wbFroSend.Document.GetElementById("p" + msgId);
-                str = pending.InnerHtml;
-                pending.OuterHtml = "";
-            });
+            GetBodyHtml gb = new GetBodyHtml(GetBody);
+            string str = (string)this.Invoke(gb, msgId);
 
             msg.Body = "<div id='" + msg.Id.ToString() + "'>" + ub + "<span class=mesCon style='"+uC_FontStyle.FontStyle+"'>" + str + "</span></div>";
 
@@ -433,16 +428,21 @@ namespace BriviBex
             return this.wbFroSend.Document;
         }
 
-        delegate HtmlElementCollection GetImageElement();
-        private HtmlElementCollection GetImgElement()
+        private HtmlElementCollection GetImgElement(string msgId)
         {
-            return wbFroSend.Document.GetElementById("forsend").GetElementsByTagName("img");
+            return wbFroSend.Document.GetElementById("p" + msgId).GetElementsByTagName("img");
         }
 
-        delegate string GetBodyHtml();
-        private string GetBody()
+        /// <summary>
+        /// The message's own copy of the send box, taken out once read.
+        /// </summary>
+        delegate string GetBodyHtml(string msgId);
+        private string GetBody(string msgId)
         {
-            return wbFroSend.Document.GetElementById("forsend").InnerHtml;
+            HtmlElement pending = wbFroSend.Document.GetElementById("p" + msgId);
+            string body = pending.InnerHtml;
+            pending.OuterHtml = "";
+            return body;
         }
 
         private void MsgRecord(string msgId) 
@@ -464,7 +464,7 @@ namespace BriviBex
                     List<string> copyUrls = new List<string>();
                     this.Invoke((MethodInvoker)delegate
                     {
-                        HtmlElementCollection myimages = wbFroSend.Document.GetElementById("p" + msgId).GetElementsByTagName("img");
+                        HtmlElementCollection myimages = GetImgElement(msgId);
 
                         foreach (HtmlElement hestr in myimages)
                         {

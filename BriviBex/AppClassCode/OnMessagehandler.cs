@@ -393,14 +393,7 @@ namespace BriviBex.AppClassCode
             int msgType = 0;
             if (msg.HasTag("msgtitle")) msgTitle = msg.GetTag("msgtitle");
             if (msg.HasTag("path")) path = msg.GetTag("path");
-            if (msg.HasTag("hasparm")) 
-            {
-                parm = msg.GetTag("hasparm");
-                if (parm == "3")
-                {
-                    return;
-                }
-            }
+            if (msg.HasTag("hasparm")) parm = msg.GetTag("hasparm");
             try
             {
                 //用 Try 之 Catch 是为了防止在显示过程中有人关闭窗口而出错

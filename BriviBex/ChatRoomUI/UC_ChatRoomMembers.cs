@@ -23,7 +23,6 @@ namespace BriviBex.ChatRoomUI
         public event RemoveMemberHandle Even_RemoveMemver;
         public delegate void RemoveMemberHandle(object sender, HarListBoxItem item);
         private int memberCount = 0;
-        private bool memberRemoved = false;
 
         public UserGroupRole UserGroupRoleType
         {
@@ -138,8 +137,7 @@ namespace BriviBex.ChatRoomUI
                     HarListBoxItem item = harRoster[key] as HarListBoxItem;
                         if (FormBase.ShowConfrimDialog(this, "是否确定移除“" + item.Title + "”?") == DialogResult.OK)
                         {
-                            RemoveMember(item);
-                            if (!memberRemoved) return;
+                            if (!RemoveMember(item)) return;
                             listViewEx.Items.Remove(listViewEx.SelectedItems[0]);
                             // Subscribers are told only after a confirmed removal, and the row is
                             // already gone from the list by then.
@@ -162,11 +160,11 @@ namespace BriviBex.ChatRoomUI
         /// 移除楼宇会或者聊天室成员
         /// </summary>
         /// <param name="item"></param>
-        private void RemoveMember(HarListBoxItem item)
+        /// <returns>whether the service removed the member</returns>
+        private bool RemoveMember(HarListBoxItem item)
         {
             bool deleted = WebServiceManage.ServiceHelper.GgsGroupService.DeleteGroupMember(
                 groupItem.Jid.User,item.cityCode, item.PersonelCode,item.UserType.GetHashCode());
-            memberRemoved = deleted;
             // Neither message is sent unless the service reports the deletion succeeded.
             if (deleted)
             {
@@ -192,6 +190,7 @@ namespace BriviBex.ChatRoomUI
                     message2.Body ="removedgroup";
                     FormBase.MainXmppCon.Send(message2);
             }
+            return deleted;
         }
     }
 }
