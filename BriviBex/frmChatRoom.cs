@@ -51,11 +51,11 @@ namespace BriviBex
         private LoadImageHandler loadImg;
         private delegate void UploadImagesHandler(string msgId);
         private UploadImagesHandler gp;
-        private delegate System.Windows.Forms.HtmlElementCollection GetImageElement();
+        private delegate System.Windows.Forms.HtmlElementCollection GetImageElement(string msgId);
         private delegate System.Windows.Forms.HtmlDocument GetWebBrowserDocument();
         private delegate System.Windows.Forms.HtmlDocument GetWebBrowserDocumentChat();
         private delegate System.Windows.Forms.HtmlElement GetElementById(string id);
-        private delegate string GetBodyHtml();
+        private delegate string GetBodyHtml(string msgId);
         private delegate void MsgRecordHandel(agsXMPP.protocol.client.Message msg);
         private delegate void ErrorMessageHandle();
         #endregion
@@ -613,6 +613,10 @@ namespace BriviBex
                 wbFroSend.Document.GetElementById("forsend").InnerHtml = "";
             string msgId = Common.UserLoginInfo.CurrentUserCode + m_hltem.GroupKey + System.DateTime.Now.ToString("yyyyMMddHHmmssffff");
             wbFroSend.Document.GetElementById("forsend").InnerHtml = htmlSend.BodyHtml;
+            HtmlElement pending = wbFroSend.Document.CreateElement("div");
+            pending.Id = "p" + msgId;
+            wbFroSend.Document.Body.AppendChild(pending);
+            pending.InnerHtml = htmlSend.BodyHtml;
             gp = this.uploadImages;
             AsyncCallback callBack = new AsyncCallback(AsyncCallbackImpl);
             gp.BeginInvoke(msgId, callBack, null);
@@ -634,7 +638,7 @@ namespace BriviBex
 
 
             GetBodyHtml getBodyHtml = new GetBodyHtml(this.GetBody);
-            string body = (string)this.Invoke(getBodyHtml);
+            string body = (string)this.Invoke(getBodyHtml, msgId);
             msg.Body = "<div id='" + (string)msg.Id + "'>" + msgTime + "<span class=mesCon style='" + uC_FontStyle.FontStyle + "'>" + body + "</span></div>";
 
 
@@ -675,7 +679,7 @@ namespace BriviBex
                     HtmlDocument hd = (HtmlDocument)this.Invoke(getBrowserDocument);
                     //加载表情
                     frmChatRoom.GetImageElement getImgElement = new GetImageElement(this.GetImgElement);
-                    HtmlElementCollection hec = (HtmlElementCollection)this.Invoke(getImgElement);
+                    HtmlElementCollection hec = (HtmlElementCollection)this.Invoke(getImgElement, msgId);
                     foreach (HtmlElement he in hec)
                     {
                         string id = "#" + he.GetAttribute("id");
@@ -726,13 +730,19 @@ namespace BriviBex
         {
             return htmlChat.Document;
         }
-        private HtmlElementCollection GetImgElement()
+        private HtmlElementCollection GetImgElement(string msgId)
         {
-            return wbFroSend.Document.GetElementById("forsend").GetElementsByTagName("img");
+            return wbFroSend.Document.GetElementById("p" + msgId).GetElementsByTagName("img");
         }
-        private string GetBody()
+        /// <summary>
+        /// The message's own copy of the send box, taken out once read.
+        /// </summary>
+        private string GetBody(string msgId)
         {
-            return wbFroSend.Document.GetElementById("forsend").InnerHtml;
+            HtmlElement pending = wbFroSend.Document.GetElementById("p" + msgId);
+            string body = pending.InnerHtml;
+            pending.OuterHtml = "";
+            return body;
         }
         private void MsgRecord(agsXMPP.protocol.client.Message msg)
         {

@@ -806,6 +806,10 @@ namespace BriviBex
             string msgId = UserLoginInfo.CurrentUserCode + m_hltem.GroupKey + System.DateTime.Now.ToString("yyyyMMddHHmmssffff");
 
             wbFroSend.Document.GetElementById("forsend").InnerHtml = htmlSend.BodyHtml;
+            HtmlElement pending = wbFroSend.Document.CreateElement("div");
+            pending.Id = "p" + msgId;
+            wbFroSend.Document.Body.AppendChild(pending);
+            pending.InnerHtml = htmlSend.BodyHtml;
 
             //上传图片发送
             gp = new UploadImagesHandler(uploadImages);
@@ -831,7 +835,7 @@ namespace BriviBex
             msg.Id = msgId;
             string title = string.Concat("<span class='Title'><span class='other'>", msg.Nickname.Value, "</span>#MSGTIME#</span>");
             GetBodyHtml gbh = new GetBodyHtml(GetBody);
-            string str = (string)this.Invoke(gbh);
+            string str = (string)this.Invoke(gbh, msgId);
             msg.Body = "<div id='" + msg.Id + "'>" + title + "<span class=mesCon style='" + uC_FontStyle.FontStyle + "'>" + str + "</span></div>";
             FormBase.MainXmppCon.Send(msg);
         }
@@ -865,7 +869,7 @@ namespace BriviBex
                     GetWebBrowserDocument gw = new GetWebBrowserDocument(GetDocument);
                     HtmlDocument hd = (HtmlDocument)this.Invoke(gw);
                     GetImageElement gie = new GetImageElement(GetImgElement);
-                    HtmlElementCollection hec = (HtmlElementCollection)this.Invoke(gie);
+                    HtmlElementCollection hec = (HtmlElementCollection)this.Invoke(gie, msgId);
                     foreach (HtmlElement he in hec)
                     {
                         string str = "#" + he.GetAttribute("id");
@@ -910,8 +914,8 @@ namespace BriviBex
         }
         private delegate HtmlDocument GetWebBrowserDocument();
         private delegate HtmlDocument GetWebBrowserDocumentChat();
-        private delegate HtmlElementCollection GetImageElement();
-        private delegate string GetBodyHtml();
+        private delegate HtmlElementCollection GetImageElement(string msgId);
+        private delegate string GetBodyHtml(string msgId);
         private delegate void MsgRecordHandel(Message msg);
         private delegate void UploadImagesHandler(string msgId);
         private delegate void ErrorMessageHandle();
@@ -927,13 +931,19 @@ namespace BriviBex
         {
             return htmlChat.Document;
         }
-        private HtmlElementCollection GetImgElement()
+        private HtmlElementCollection GetImgElement(string msgId)
         {
-            return wbFroSend.Document.GetElementById("forsend").GetElementsByTagName("img");
+            return wbFroSend.Document.GetElementById("p" + msgId).GetElementsByTagName("img");
         }
-        private string GetBody()
+        /// <summary>
+        /// The message's own copy of the send box, taken out once read.
+        /// </summary>
+        private string GetBody(string msgId)
         {
-            return wbFroSend.Document.GetElementById("forsend").InnerHtml;
+            HtmlElement pending = wbFroSend.Document.GetElementById("p" + msgId);
+            string body = pending.InnerHtml;
+            pending.OuterHtml = "";
+            return body;
         }
         /// <summary>
         /// 录制消息

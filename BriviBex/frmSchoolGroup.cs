@@ -491,6 +491,10 @@ namespace BriviBex
             string msgId = UserLoginInfo.CurrentUserCode + m_hltem.GroupKey + DateTime.Now.ToString("yyyyMMddHHmmssffff");
 
             wbFroSend.Document.GetElementById("forsend").InnerHtml = htmlSend.BodyHtml;
+            HtmlElement pending = wbFroSend.Document.CreateElement("div");
+            pending.Id = "p" + msgId;
+            wbFroSend.Document.Body.AppendChild(pending);
+            pending.InnerHtml = htmlSend.BodyHtml;
             uploadImagesHandler = new UploadImagesHandler(uploadImages);
             AsyncCallback a = new AsyncCallback(AsyncCallbackImpl);
             uploadImagesHandler.BeginInvoke(msgId, a, null);
@@ -509,7 +513,7 @@ namespace BriviBex
             string title = "<span class='Title'><span class='other'>" + msg.Nickname.Value + "</span>#MSGTIME#</span>";
 
             GetBodyHtml getBody = new GetBodyHtml(GetBody);
-            string bk = (string)this.Invoke(getBody);
+            string bk = (string)this.Invoke(getBody, msgId);
 
             msg.Body = "<div id='" + msg.Id + "'>" + title + "<span class=mesCon style='" + uC_FontStyle.FontStyle + "'>" + bk + "</span></div>"; ;
 
@@ -548,7 +552,7 @@ namespace BriviBex
                     HtmlDocument hd = (HtmlDocument)this.Invoke(gd);
 
                     GetImageElement gi = new GetImageElement(GetImgElement);
-                    HtmlElementCollection imgElements = (HtmlElementCollection)this.Invoke(gi);
+                    HtmlElementCollection imgElements = (HtmlElementCollection)this.Invoke(gi, msgId);
                     foreach (HtmlElement ele in imgElements)
                     {
                         string tempKey = "#" + ele.GetAttribute("id");
@@ -599,20 +603,26 @@ namespace BriviBex
             return htmlChat.Document;
         }
 
-        private HtmlElementCollection GetImgElement()
+        private HtmlElementCollection GetImgElement(string msgId)
         {
-            return wbFroSend.Document.GetElementById("forsend").GetElementsByTagName("img");
+            return wbFroSend.Document.GetElementById("p" + msgId).GetElementsByTagName("img");
         }
 
-        private string GetBody()
+        /// <summary>
+        /// The message's own copy of the send box, taken out once read.
+        /// </summary>
+        private string GetBody(string msgId)
         {
-            return wbFroSend.Document.GetElementById("forsend").InnerHtml;
+            HtmlElement pending = wbFroSend.Document.GetElementById("p" + msgId);
+            string body = pending.InnerHtml;
+            pending.OuterHtml = "";
+            return body;
         }
 
         private delegate HtmlDocument GetWebBrowserDocument();
         private delegate HtmlDocument GetWebBrowserDocumentChat();
-        private delegate HtmlElementCollection GetImageElement();
-        private delegate string GetBodyHtml();
+        private delegate HtmlElementCollection GetImageElement(string msgId);
+        private delegate string GetBodyHtml(string msgId);
         #endregion
 
         #region 记录消息

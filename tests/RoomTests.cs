@@ -69,13 +69,17 @@ namespace BriviBex.Tests
             Pump(() => frmMain.canOpenWindow, 10000);
 
             string text = "room " + Guid.NewGuid().ToString("N");
-            Message got = null;
-            peerRoom.GroupChatMessage += (s, m, d) => { if (m.Body != null && m.Body.Contains(text)) got = m; };
+            Message got = null, next = null;
+            peerRoom.GroupChatMessage += (s, m, d) => { if (m.Body != null && m.Body.Contains(text)) { if (got == null) got = m; else next = m; } };
             editor.BodyHtml = text;
             ((Button)form.Controls["btnSend"]).PerformClick();
-            Pump(() => got != null, 10000);
+            // A second message before the first has gone out keeps its own text.
+            editor.BodyHtml = text + " again";
+            ((Button)form.Controls["btnSend"]).PerformClick();
+            Pump(() => next != null, 10000);
 
-            Assert.NotNull(got);
+            Assert.NotNull(next);
+            Assert.DoesNotContain(text + " again", got.Body);
             Assert.Equal("t1001", got.From.Resource);
             Assert.True(ChatLogsHelper.isExistRClogs("t1001", "c101", got.Id));
             form.Close();
