@@ -28,9 +28,12 @@ namespace BriviBex.Tests
     {
         private readonly XmppClientConnection me, peer;
         private readonly ChatListSubItem contact;
+        private readonly string savedLog = Config.ChatRecordDBFile;
 
         public ChatTests()
         {
+            // A chat log of this test's own, so that its messages share the last page.
+            Config.ChatRecordDBFile = Path.Combine(Path.GetTempPath(), "briviBexChat" + Guid.NewGuid().ToString("N") + ".mdb");
             Config.LoadSettings();
             me = FriendsAndRoomsTests.Connect("t1001");
             peer = FriendsAndRoomsTests.Connect("t1002");
@@ -111,6 +114,9 @@ namespace BriviBex.Tests
 
         public void Dispose()
         {
+            File.Delete(Config.ChatRecordDBFile);
+            Config.ChatRecordDBFile = savedLog;
+            Config.LoadSettings();
             me.Close();
             peer.Close();
             Util.ChatForms.Clear();
