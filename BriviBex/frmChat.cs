@@ -532,10 +532,11 @@ namespace BriviBex
         {
             if (msg.Type == MessageType.chat)
             {
-                string out_html = msg.Body.Replace("#loading#", Config.ChatImageLoadingImg).Replace("#errorimg#", Config.ChatImageErrorImg);
+                string msgBody = HtmlHelper.FilterHTML(msg.Body);
+                string out_html = msgBody.Replace("#loading#", Config.ChatImageLoadingImg).Replace("#errorimg#", Config.ChatImageErrorImg);
                 htmlChat.Document.Body.InnerHtml = htmlChat.Document.Body.InnerHtml + out_html;
 
-                string load_html = msg.Body.Replace("#loading#", Config.ChatImageLoadingImg);
+                string load_html = msgBody.Replace("#loading#", Config.ChatImageLoadingImg);
                 wbFroSend.Document.GetElementById("forrecord").InnerHtml = load_html;
 
                 HtmlElementCollection hc = htmlChat.Document.GetElementById(msg.Id.ToString()).GetElementsByTagName("img");

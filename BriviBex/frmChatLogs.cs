@@ -276,7 +276,7 @@ namespace BriviBex
             string html = string.Empty;
             foreach (DataRow dr in dt.Rows)
             {
-                html += dr["msgBody"].ToString();
+                html += HtmlHelper.FilterHTML(dr["msgBody"].ToString());
             }
             SetBodyHtmlHandler sbhh = new SetBodyHtmlHandler(SetBodyHtml);
             this.Invoke(sbhh, html);

@@ -431,9 +431,10 @@ namespace BriviBex
 
                     }
 
-                    string content = msg.Body.Replace("#loading#", Common.Config.ChatImageLoadingImg).Replace("#errorimg#", Common.Config.ChatImageErrorImg);
+                    string msgBody = Common.HtmlHelper.FilterHTML(msg.Body);
+                    string content = msgBody.Replace("#loading#", Common.Config.ChatImageLoadingImg).Replace("#errorimg#", Common.Config.ChatImageErrorImg);
 
-                    string valueForLogsBase64 = msg.Body.Replace("#loading#", Common.Config.ChatImageLoadingImg);
+                    string valueForLogsBase64 = msgBody.Replace("#loading#", Common.Config.ChatImageLoadingImg);
                     htmlChat.Document.Body.InnerHtml += content;
 
                     string valueForLogs = valueForLogsBase64;

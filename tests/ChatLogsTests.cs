@@ -35,7 +35,7 @@ namespace BriviBex.Tests
             string room = "room" + Guid.NewGuid().ToString("N");
             DateTime yesterday = DateTime.Now.AddDays(-1);
             ChatLogsHelper.insertRoomChatLogs("t1009", room, "t1002", "李老师", "m1", "<div>昨天的话<img id=\"0\" src=\"" + Config.ChatExpressionImageUrl + "0.gif\"></div>", yesterday);
-            ChatLogsHelper.insertRoomChatLogs("t1009", room, "t1009", "张老师", "m2", "<div>今天的话</div>", DateTime.Now);
+            ChatLogsHelper.insertRoomChatLogs("t1009", room, "t1009", "张老师", "m2", "<div>今天的话<style>body{display:none}</style></div>", DateTime.Now);
 
             var item = new ChatListSubItem { UserKey = room, GroupKey = room, DisplayName = "兴趣小组" };
             var history = new frmChatLogs(item, RecordType.ChatRoom);
@@ -44,6 +44,8 @@ namespace BriviBex.Tests
             string all = Shown(shown, "今天的话");
             Assert.Contains("昨天的话", all);
             Assert.Contains("今天的话", all);
+            // A line pasted from a web page shows its text, not its style sheet.
+            Assert.DoesNotContain("<style", all.ToLower());
 
             DateTimePicker day = Field<DateTimePicker>(history, "dtpForLogs");
             day.Checked = true;

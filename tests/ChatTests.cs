@@ -85,6 +85,13 @@ namespace BriviBex.Tests
             send.BodyHtml = "再见";
             Field<Button>(chat, "btnSend").PerformClick();
             Pump(() => received.Count == 2, 10000);
+            // A reply pasted from a web page: its text is shown, its style sheet is not.
+            string reply = "r" + received[0].Id;
+            peer.Send(new Message { To = new Jid("t1001@localhost"), Type = MessageType.chat, Id = reply, Body = "<div id='" + reply + "'><span class=mesCon>好的<style>body{display:none}</style></span></div>" });
+            WebBrowser view = Field<WebBrowser>(chat, "htmlChat");
+            Pump(() => (view.Document.Body.InnerHtml ?? "").Contains("好的"), 10000);
+            Assert.Contains("好的", view.Document.Body.InnerHtml);
+            Assert.DoesNotContain("<style", view.Document.Body.InnerHtml.ToLower());
             chat.Close();
 
             Assert.Equal(2, received.Count);

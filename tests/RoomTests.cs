@@ -82,6 +82,13 @@ namespace BriviBex.Tests
             Assert.DoesNotContain(text + " again", got.Body);
             Assert.Equal("t1001", got.From.Resource);
             Assert.True(ChatLogsHelper.isExistRClogs("t1001", "c101", got.Id));
+            // A member's line pasted from a web page: its text is shown, its style sheet is not.
+            string reply = "r" + got.Id;
+            peer.Send(new Message { To = room.Jid, Type = agsXMPP.protocol.client.MessageType.groupchat, Id = reply, Body = "<div id='" + reply + "'><span class=mesCon>好的<style>body{display:none}</style></span></div>" });
+            WebBrowser view = Field<WebBrowser>(form, "htmlChat");
+            Pump(() => (view.Document.Body.InnerHtml ?? "").Contains("好的"), 10000);
+            Assert.Contains("好的", view.Document.Body.InnerHtml);
+            Assert.DoesNotContain("<style", view.Document.Body.InnerHtml.ToLower());
             form.Close();
 
             // The member's presence once more, as ReConnect sends it; the member then leaves.
