@@ -141,7 +141,7 @@ namespace Common
                 new OleDbParameter("@key", key)
             };
             return AccessHelper.GetDataInPage(Config.ChatRecordDBConnString, pageIndex, PageSize, ref pageCount, table,
-                "myUserCode = @myUserCode and " + keyColumn + " = @key", "id", false, isLast, parameters);
+                "myUserCode = @myUserCode and " + keyColumn + " = @key", "id", true, isLast, parameters);
         }
 
         private static DataSet GetLogsInPage(string table, string keyColumn, string myUserCode, string key, DateTime day, int pageIndex, ref int pageCount)
@@ -154,7 +154,7 @@ namespace Common
                 new OleDbParameter("@dayEnd", day.Date.AddDays(1))
             };
             return AccessHelper.GetDataInPage(Config.ChatRecordDBConnString, pageIndex, PageSize, ref pageCount, table,
-                "myUserCode = @myUserCode and " + keyColumn + " = @key and msgTime >= @dayStart and msgTime < @dayEnd", "id", false, false, parameters);
+                "myUserCode = @myUserCode and " + keyColumn + " = @key and msgTime >= @dayStart and msgTime < @dayEnd", "id", true, false, parameters);
         }
     }
 }

@@ -260,13 +260,13 @@ namespace Configtion
 			}
 			sql += " from " + tablename + " where " + where;
 			// sql1 takes the first index*pagesize + defaultpagesize rows: 23 for index 2 above, 20
-			// for index 1. It sorts descending when asc is true. sql2 sorts the other way and
+			// for index 1. It sorts ascending when asc is true. sql2 sorts the other way and
 			// keeps defaultpagesize of them, and the outer query restores sql1's order.
-			string sql1 = sqlcount + (index * pagesize + defaultpagesize) + sql + (string.IsNullOrEmpty(orderby) ? "" : " order by " + orderby + (asc ? " desc" : " asc"));
-			string sql2 = "select top " + defaultpagesize + " * from (" + sql1 + ")" + (string.IsNullOrEmpty(orderby) ? "" : " order by " + orderby + (asc ? " asc" : " desc"));
+			string sql1 = sqlcount + (index * pagesize + defaultpagesize) + sql + (string.IsNullOrEmpty(orderby) ? "" : " order by " + orderby + (asc ? " asc" : " desc"));
+			string sql2 = "select top " + defaultpagesize + " * from (" + sql1 + ")" + (string.IsNullOrEmpty(orderby) ? "" : " order by " + orderby + (asc ? " desc" : " asc"));
 			// The same commandParameters serve the count query and this one. That works because
 			// ExecuteScalar cleared them from its command.
-			DataSet ds = ExecuteDataSet(connectionString, "select * from (" + sql2 + ")" + (string.IsNullOrEmpty(orderby) ? "" : " order by " + orderby + (asc ? " desc" : " asc")), commandParameters);
+			DataSet ds = ExecuteDataSet(connectionString, "select * from (" + sql2 + ")" + (string.IsNullOrEmpty(orderby) ? "" : " order by " + orderby + (asc ? " asc" : " desc")), commandParameters);
 			return ds;
 		}
 		

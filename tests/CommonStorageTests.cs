@@ -80,6 +80,10 @@ namespace BriviBex.Tests
             Assert.Equal(new[] { "<p>20</p>", "<p>21</p>" }, Bodies(last));
             DataSet first = ChatLogsHelper.GetChatLogsByPage("me", "tfriend", 0, false, ref pageCount);
             Assert.Equal(Enumerable.Range(0, 10).Select(i => "<p>" + i + "</p>"), Bodies(first));
+            // Paged descending, the first page holds the newest ten, newest first.
+            DataSet newest = AccessHelper.GetDataInPage(Config.ChatRecordDBConnString, 0, 10, ref pageCount, "chatLogs",
+                "userKey = @key", "id", false, false, new[] { new OleDbParameter("@key", "tfriend") });
+            Assert.Equal(Enumerable.Range(12, 10).Reverse().Select(i => "<p>" + i + "</p>"), Bodies(newest));
 
             DataSet secondDay = ChatLogsHelper.GetChatLogsByDate("me", "tfriend", day.Date.AddDays(1), 0, ref pageCount);
             Assert.Equal(1, pageCount);
