@@ -95,10 +95,11 @@ namespace BriviBex
             if (Common.UserLoginInfo.UserLoginContent.Signature.CompareTo(txtRemark.Text.Trim()) != 0)
             {
                 //修改个人签名 
-                UpdateUserEx();
+                if (!UpdateUserEx())
+                    return;
             }
 
-            // Listeners are notified whether or not the signature was changed or saved.
+            // Listeners are notified when the signature was saved or left unchanged.
             if (_updatedInfo != null)
             {
                 // 向父类发送事件通知
@@ -109,7 +110,7 @@ namespace BriviBex
             Hide();
         }
 
-        private void UpdateUserEx()
+        private bool UpdateUserEx()
         {
             try
             {
@@ -118,14 +119,17 @@ namespace BriviBex
                 bool result = WebServiceManage.ServiceHelper.UService.UpdateUserSignature(Common.UserLoginInfo.CurrentUserOrageCode, txtRemark.Text, ((int)Common.UserLoginInfo.CurrentUserType).GetHashCode());
                 if (result)
                 {
-                    // The cached signature is updated only on a true result; a false result or a
-                    // swallowed exception leaves the cache as it was.
+                    // The cached signature is updated only on a true result; a false result or an
+                    // exception leaves the cache as it was, says so and keeps the form open.
                     Common.UserLoginInfo.UserLoginContent.Signature = txtRemark.Text;
+                    return true;
                 }
             }
             catch
             { 
             }
+            AppClassCode.FormBase.ShowDialog(this, "个人签名修改失败，请稍后再试！");
+            return false;
         }
 
 

@@ -265,16 +265,18 @@ namespace BriviBex
         //个人签名
         private void UpdateUserEx()
         {
-            // Any failure is swallowed. The cached signature then keeps its old value.
+            // On any failure the cached signature keeps its old value, and the user is told.
             try
             {
                 bool returnValue = UserInfo.UpdateLoginedUserInfo("signature", txtRemark.Text.Trim());
                 if (returnValue)
                 {
                     UserLoginInfo.UserLoginContent.Signature = txtRemark.Text;
+                    return;
                 }
             }
             catch { }
+            AppClassCode.FormBase.ShowDialog(this, "个人签名修改失败，请稍后再试！");
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

@@ -33,6 +33,21 @@ namespace BriviBex.Tests
             try
             {
                 info.Show();
+                // With the sign-in expired the platform refuses the signature: the user is told
+                // once, and the cached one stays.
+                string token = UserLoginInfo.AccessToken, before = UserLoginInfo.UserLoginContent.Signature;
+                int errors = 0;
+                var answer = new Timer { Interval = 100 };
+                answer.Tick += (s, e) => { foreach (frmMessageBox box in Application.OpenForms.OfType<frmMessageBox>().ToArray()) { errors++; F.Find<Button>(box, "btnOk").PerformClick(); } };
+                answer.Start();
+                UserLoginInfo.AccessToken = "expired";
+                F.Find<Control>(info, "txtRemark").Text = signature;
+                F.Find<Button>(info, "btnOk").PerformClick();
+                answer.Stop();
+                Assert.Equal(1, errors);
+                Assert.Equal(before, UserLoginInfo.UserLoginContent.Signature);
+                UserLoginInfo.AccessToken = token;
+                info.Show();
                 // The selector opens modal; it is accepted as it comes, with the current face.
                 info.BeginInvoke(new MethodInvoker(() => F.Find<Button>(Application.OpenForms.OfType<frmFaceSelector>().Single(), "btnOk").PerformClick()));
                 F.Find<Button>(info, "btnChangeIco").PerformClick();
