@@ -37,6 +37,15 @@ namespace BriviBex.Tests
                 string html = File.ReadAllText(page);
                 Assert.Contains("张老师", html);
                 Assert.Contains("/ggswork/show.jsp", html);
+
+                // A strip closed with its window while it still loads ends quietly: no message
+                // box on a closed window, which took the whole process down.
+                var closing = new Form();
+                closing.Controls.Add(new UC_TMainMenu());
+                closing.Show();
+                ((UC_TMainMenu)closing.Controls[0]).LoadUserItems();
+                closing.Dispose();
+                Pump(() => false, 3000);
             }
             finally
             {

@@ -190,6 +190,9 @@ namespace BriviBex.MainUI
                 // Any failure is logged and reported. The running executable is then started again
                 // and this instance exits, which restarts the client.
                 ApplicationLog.WriteIn("系统异常：" + ex.Message, Config.LogPath, Config.LogFileName);
+                // Closed with its window while it loaded: there is nothing to report or restart.
+                if (this.IsDisposed)
+                    return;
                 Util.ShowMessageBox(this, Util.HarMessageBoxType.ConnectionError, "系统异常", "载入用户功能失败，请重新登录", "HS001010");
                 System.Diagnostics.Process.Start(System.Reflection.Assembly.GetExecutingAssembly().Location);
                 this.Invoke(new MethodInvoker(System.Windows.Forms.Application.Exit));
@@ -388,6 +391,9 @@ namespace BriviBex.MainUI
             catch (Exception ex)
             {
                 ApplicationLog.WriteIn("系统异常：" + ex.Message, Config.LogPath, Config.LogFileName);
+                // Closed with its window while it loaded: there is nothing to report or restart.
+                if (this.IsDisposed)
+                    return;
                 Util.ShowMessageBox(this, Util.HarMessageBoxType.ConnectionError, "系统异常", "载入用户功能失败，请重新登录", "HS001010");
                 System.Diagnostics.Process.Start(System.Reflection.Assembly.GetExecutingAssembly().Location);
                 this.Invoke(new MethodInvoker(System.Windows.Forms.Application.Exit));
